@@ -1,0 +1,144 @@
+using DrareZa.Model;
+using System;
+using System.IO;
+using System.Windows.Forms;
+using Telerik.WinControls.UI;
+
+namespace DrareZa
+{
+    // LoginForm Code Behind
+    public partial class RadLogin : RadForm
+    {
+        public RadLogin()
+        {
+            InitializeComponent();
+        }
+
+        private void RadLogin_Load(object sender, EventArgs e)
+        {
+            usrTxt.BeginInvoke(new MethodInvoker(() => usrTxt.Focus()));
+            loadLoginFromSettings();
+        }
+
+        // טען את שם המשתמש והסיסמא מקובץ ההגדרות
+        public void loadLoginFromSettings()
+        {
+
+            if (File.Exists(@"C:\\Zenranor\\Outlook\\Settings\\Settings.ini"))
+            {
+                string settings = File.ReadAllText(@"C:\\Zenranor\\Outlook\\Settings\\Settings.ini");
+                if (settings != null)
+                {
+                    string[] slt = settings.Split('|');
+                    if (settings.Contains("|") && slt.Length == 6)
+                    {
+                        string usernameStr = slt[0];
+                        string pwdStr = slt[1];
+                        string rememberMeStrings = slt[2];
+                        string UaStr = slt[3];
+                        string tokenString = slt[5];
+                        usrTxt.Text = usernameStr;
+                        pwdTxt.Text = pwdStr;
+                        if (rememberMeStrings == "1") RememberMeChk.Checked = true;
+                        Global.IsLogedIn = true;
+                        Global.AccessToken = tokenString;
+                        Global.UserLogin = usernameStr;
+                        Global.PasswordLogin = pwdStr;
+                        Global.Ua = UaStr;
+
+
+                    }
+                    else {
+                        File.Delete(@"C:\\Zenranor\\Outlook\\Settings\\Settings.ini");
+                    }
+                }
+                else {
+                    File.Delete(@"C:\\Zenranor\\Outlook\\Settings\\Settings.ini");
+                }
+            }
+
+        }
+
+        // init login into Zenranor
+        private async void LoginUserBtn_Click(object sender, EventArgs e)
+        {
+            string usr = usrTxt.Text;
+            string pwd = pwdTxt.Text;
+            string pathFldr = @"C:\\Zenranor\\Outlook\\Settings";
+            string pathAttch = @"C:\\Zenranor\\Outlook\\Attachments";
+            ServiceAuth serviceAuth = new ServiceAuth();
+            Token strToken = await serviceAuth.GetZenranorTokenAsync(usr, pwd);
+            if (strToken.AccessToken == "" || strToken.AccessToken == null)
+            {
+                MessageBox.Show("שם משתמש ו/או סיסמה לא נכונים", "cytetec תוכנה");
+                Global.IsLogedIn = false;
+                return;
+            }
+            MessageBox.Show("מחובר", "cytetec תוכנה");
+            Global.IsLogedIn = true;
+            try
+            {
+                Directory.CreateDirectory(pathFldr);
+                Directory.CreateDirectory(pathAttch);
+            }
+            catch
+            {
+                MessageBox.Show("לא ניתן לפתוח תיקיית הגדרות באלוני", "cytetec תוכנה");
+            }
+            bool isRememberPwd = RememberMeChk.Checked;
+            Global.AccessToken = strToken.AccessToken;
+            Global.UserName = strToken.UserId;
+            Global.UserLogin = usr;
+            Global.PasswordLogin = pwd;
+            Global.IsRememberPwd = isRememberPwd;
+            bool isUa = await serviceAuth.GetUserAccessAsync();
+            if (!isUa) {
+                MessageBox.Show("בעיה בגישה לשירות, לנסות שוב מאוחר יותר", "cytetec תוכנה");
+                return;
+            }    
+            string userAccess = Global.Ua;
+            try
+            {
+                string pathStr = @"C:\\Zenranor\\Outlook\\Settings\\Settings.ini";
+                string usrCreds = usr + "|" + pwd + "|" + "0" + "|"+ userAccess;
+                if (isRememberPwd)
+                {
+                    usrCreds = usr + "|" + pwd + "|" + "1" + "|" + userAccess + "|" + strToken.AccessToken ;
+                }
+                if (!File.Exists(pathStr))
+                {
+                    using (StreamWriter sw = new StreamWriter(pathStr))
+                    {
+                        sw.Write(usrCreds);
+                        sw.Close();
+                    }
+                }
+                else
+                {
+                    using (StreamWriter sw = new StreamWriter(pathStr))
+                    {
+                        sw.Write(usrCreds);
+                        sw.Close();
+
+                    }
+                }
+            }
+            catch (Exception)
+            {
+                MessageBox.Show("לא ניתן לקבל תוקן", "cytetec תוכנה");
+                throw;
+            }
+        }
+
+
+        #region UI STYLE
+        private RadTextBox usrTxt;
+        private RadTextBox pwdTxt;
+        private RadButton LoginUserBtn;
+        private RadLabel radLabel1;
+        private RadLabel radLabel2;
+        private RadCheckBox RememberMeChk;
+
+        #endregion UI STYLE
+    }
+}
