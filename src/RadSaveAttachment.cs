@@ -458,7 +458,7 @@ namespace DrareZa
                 Helper helper = new Helper();
                 // The temp folder is created on demand; Directory.CreateDirectory does nothing
                 // when it already exists.
-                string tempDir = @"C:\Zenranor\outlook\Attachments\";
+                string tempDir = System.IO.Path.Combine(Global.ZenranorFolder, "Outlook", "Attachments") + System.IO.Path.DirectorySeparatorChar;
                 if (selObject is Outlook.MailItem)
                 {
                     Outlook.MailItem mailItem = (selObject as Outlook.MailItem);
@@ -633,7 +633,7 @@ namespace DrareZa
                     int sizeAttcName = attachment.Size;
                     // Path.GetFileName drops any directory part of the attachment's file name
                     // before it is joined to the temp folder.
-                    string tempMsgFile = tempDir + "\\" + Path.GetFileName(fileAttchName);
+                    string tempMsgFile = Path.Combine(tempDir, Path.GetFileName(fileAttchName));
                     if (IsPathInsideFolder(tempMsgFile, tempDir))
                     {
                         attachment.SaveAsFile(tempMsgFile);

@@ -103,8 +103,7 @@ namespace DrareZa
                 if (elemJson.Count == 0)
                 {
                     PolClaimId_Selected.BeginInvoke((MethodInvoker)(() => PolClaimId_Selected.Text = ""));
-                    // This clears radMcLife's text, not radMcElem's.
-                    radMcElem.BeginInvoke((MethodInvoker)(() => radMcLife.Text = ""));
+                    radMcElem.BeginInvoke((MethodInvoker)(() => radMcElem.Text = ""));
                 }
                 else
                 {
@@ -423,12 +422,12 @@ namespace DrareZa
                     long time = System.DateTime.Now.Ticks;
                     string fileName = Convert.ToString(time);
 
-                    string tempDir = "C:\\Zenranor\\outlook";
+                    string tempDir = System.IO.Path.Combine(Global.ZenranorFolder, "Outlook");
                     // CreateDirectory does nothing when the folder already exists, so it is called
                     // on every save.
                     System.IO.Directory.CreateDirectory(tempDir);
 
-                    string tempMsgFile = tempDir + "\\" + fileName + ".msg";
+                    string tempMsgFile = System.IO.Path.Combine(tempDir, fileName + ".msg");
                     try
                     {
                         mailItem.SaveAs(tempMsgFile, Microsoft.Office.Interop.Outlook.OlSaveAsType.olMSG);

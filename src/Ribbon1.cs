@@ -92,7 +92,7 @@ namespace DrareZa
             // Every action except login and accounts requires this settings file to exist. Only
             // its presence is checked here, not its content. When it is missing, a message is
             // shown and nothing else runs.
-            if (!File.Exists(@"C:\Zenranor\Outlook\Settings\Settings.ini"))
+            if (!File.Exists(System.IO.Path.Combine(Global.ZenranorFolder, "Outlook", "Settings", "Settings.ini")))
                 System.Windows.Forms.MessageBox.Show("נדרש להתחבר", "שחף תוכנה");
             else
             {
@@ -103,7 +103,7 @@ namespace DrareZa
 
         private void SaveAttachment_Click(object sender, RibbonControlEventArgs e)
         {
-            if (!File.Exists(@"C:\Zenranor\Outlook\Settings\Settings.ini"))
+            if (!File.Exists(System.IO.Path.Combine(Global.ZenranorFolder, "Outlook", "Settings", "Settings.ini")))
                 System.Windows.Forms.MessageBox.Show("נדרש להתחבר", "שחף תוכנה");
             else
             {
@@ -146,7 +146,7 @@ namespace DrareZa
 
         private void AttachFromZenranor_Click(object sender, RibbonControlEventArgs e)
         {
-            if (!File.Exists(@"C:\Zenranor\Outlook\Settings\Settings.ini"))
+            if (!File.Exists(System.IO.Path.Combine(Global.ZenranorFolder, "Outlook", "Settings", "Settings.ini")))
                 System.Windows.Forms.MessageBox.Show("נדרש להתחבר", "שחף תוכנה");
             else
             {
@@ -168,11 +168,11 @@ namespace DrareZa
 
         private void Compose_Click(object sender, RibbonControlEventArgs e)
         {
-            if (!File.Exists(@"C:\Zenranor\Outlook\Settings\Settings.ini"))
+            if (!File.Exists(System.IO.Path.Combine(Global.ZenranorFolder, "Outlook", "Settings", "Settings.ini")))
                 System.Windows.Forms.MessageBox.Show("נדרש להתחבר", "שחף תוכנה");
             else
             {
-                String Path = @"C:\Zenranor\Outlook\Settings";
+                String Path = System.IO.Path.Combine(Global.ZenranorFolder, "Outlook", "Settings");
                 // CreateDirectory does nothing when the folder already exists.
                 System.IO.Directory.CreateDirectory(Path);
                 Microsoft.Office.Interop.Outlook.Application oApp = new Microsoft.Office.Interop.Outlook.Application();
@@ -180,7 +180,7 @@ namespace DrareZa
                 // are added.
                 Microsoft.Office.Interop.Outlook._MailItem oMsg = (Microsoft.Office.Interop.Outlook._MailItem)oApp.CreateItem(Microsoft.Office.Interop.Outlook.OlItemType.olMailItem);
 
-                string p = @"C:\Zenranor\Outlook\Attachments";
+                string p = System.IO.Path.Combine(Global.ZenranorFolder, "Outlook", "Attachments");
                 DirectoryInfo directory = new DirectoryInfo(p);
                 // The attachments folder must already exist. Only the Settings folder is created
                 // above, and GetFiles throws when the directory is missing. This handler has no
@@ -216,7 +216,7 @@ namespace DrareZa
                 // deleting them afterwards does not remove them from the message.
                 oMsg.Display(true);
 
-                DirectoryInfo directory1 = new DirectoryInfo(@"C:\Zenranor\Outlook\Attachments");
+                DirectoryInfo directory1 = new DirectoryInfo(System.IO.Path.Combine(Global.ZenranorFolder, "Outlook", "Attachments"));
 
                 foreach (FileInfo f in directory1.GetFiles())
                     f.Delete();
@@ -226,7 +226,7 @@ namespace DrareZa
 
         private void ReplyCmd_Click(object sender, RibbonControlEventArgs e)
         {
-            if (!File.Exists(@"C:\Zenranor\Outlook\Settings\Settings.ini"))
+            if (!File.Exists(System.IO.Path.Combine(Global.ZenranorFolder, "Outlook", "Settings", "Settings.ini")))
                 System.Windows.Forms.MessageBox.Show("נדרש להתחבר", "שחף תוכנה");
             else
             {
@@ -261,7 +261,7 @@ namespace DrareZa
 
                             // Actions is released only after the null check, so the early return
                             // above leaves it unreleased.
-                            Marshal.ReleaseComObject(actions);
+                            if (Marshal.IsComObject(actions)) Marshal.ReleaseComObject(actions);
 
                             // The reply, reply-all or forward carries the original message text.
                             replyAction.ReplyStyle = Microsoft.Office.Interop.Outlook.OlActionReplyStyle.olIncludeOriginalText;
@@ -270,14 +270,12 @@ namespace DrareZa
 
                             replyAction.Execute() as Microsoft.Office.Interop.Outlook.MailItem;
 
-                            Marshal.ReleaseComObject(replyAction);
+                            if (Marshal.IsComObject(replyAction)) Marshal.ReleaseComObject(replyAction);
 
 
-                            // Windows paths are case-insensitive, so "outlook" here is the same
-                            // folder that Compose_Click reads as "Outlook".
-                            DirectoryInfo directory = new DirectoryInfo(@"C:\Zenranor\outlook\Attachments");
+                            DirectoryInfo directory = new DirectoryInfo(System.IO.Path.Combine(Global.ZenranorFolder, "Outlook", "Attachments"));
                             FileInfo[] files = directory.GetFiles();
-                            int fileCount = new DirectoryInfo(@"C:\Zenranor\outlook\Attachments").GetFiles().Length;
+                            int fileCount = new DirectoryInfo(System.IO.Path.Combine(Global.ZenranorFolder, "Outlook", "Attachments")).GetFiles().Length;
 
                             try
                             {
@@ -303,12 +301,12 @@ namespace DrareZa
                             // because olByValue attachments were already copied into it.
                             newItem.Display(Type.Missing);
 
-                            Marshal.ReleaseComObject(newItem);
+                            if (Marshal.IsComObject(newItem)) Marshal.ReleaseComObject(newItem);
                         }
                         // This cleanup is outside the MailItem check. When the first selected item
                         // is not a mail item, the staged files are deleted without being attached
                         // anywhere. When nothing is selected, they are kept.
-                        DirectoryInfo directory1 = new DirectoryInfo(@"C:\Zenranor\outlook\Attachments");
+                        DirectoryInfo directory1 = new DirectoryInfo(System.IO.Path.Combine(Global.ZenranorFolder, "Outlook", "Attachments"));
 
                         foreach (FileInfo f in directory1.GetFiles())
                             f.Delete();
@@ -326,7 +324,7 @@ namespace DrareZa
 
         private void ReplyAllCmd_Click(object sender, RibbonControlEventArgs e)
         {
-            if (!File.Exists(@"C:\Zenranor\Outlook\Settings\Settings.ini"))
+            if (!File.Exists(System.IO.Path.Combine(Global.ZenranorFolder, "Outlook", "Settings", "Settings.ini")))
                 System.Windows.Forms.MessageBox.Show("נדרש להתחבר", "שחף תוכנה");
             else
             {
@@ -354,7 +352,7 @@ namespace DrareZa
                                 return;
                             }
 
-                            Marshal.ReleaseComObject(actions);
+                            if (Marshal.IsComObject(actions)) Marshal.ReleaseComObject(actions);
 
                             replyAction.ReplyStyle = Microsoft.Office.Interop.Outlook.OlActionReplyStyle.olIncludeOriginalText;
 
@@ -364,12 +362,12 @@ namespace DrareZa
 
                             // The Action is released once Execute has produced the new item, which
                             // is no longer needed from it.
-                            Marshal.ReleaseComObject(replyAction);
+                            if (Marshal.IsComObject(replyAction)) Marshal.ReleaseComObject(replyAction);
 
 
-                            DirectoryInfo directory = new DirectoryInfo(@"C:\Zenranor\outlook\Attachments");
+                            DirectoryInfo directory = new DirectoryInfo(System.IO.Path.Combine(Global.ZenranorFolder, "Outlook", "Attachments"));
                             FileInfo[] files = directory.GetFiles();
-                            int fileCount = new DirectoryInfo(@"C:\Zenranor\outlook\Attachments").GetFiles().Length;
+                            int fileCount = new DirectoryInfo(System.IO.Path.Combine(Global.ZenranorFolder, "Outlook", "Attachments")).GetFiles().Length;
 
                             try
                             {
@@ -392,9 +390,9 @@ namespace DrareZa
 
                             // The new item is released after Display, and its inspector window
                             // stays open.
-                            Marshal.ReleaseComObject(newItem);
+                            if (Marshal.IsComObject(newItem)) Marshal.ReleaseComObject(newItem);
                         }
-                        DirectoryInfo directory1 = new DirectoryInfo(@"C:\Zenranor\outlook\Attachments");
+                        DirectoryInfo directory1 = new DirectoryInfo(System.IO.Path.Combine(Global.ZenranorFolder, "Outlook", "Attachments"));
 
                         foreach (FileInfo f in directory1.GetFiles())
                             f.Delete();
@@ -409,7 +407,7 @@ namespace DrareZa
 
         private void ForwardCmd_Click(object sender, RibbonControlEventArgs e)
         {
-            if (!File.Exists(@"C:\Zenranor\Outlook\Settings\Settings.ini"))
+            if (!File.Exists(System.IO.Path.Combine(Global.ZenranorFolder, "Outlook", "Settings", "Settings.ini")))
                 System.Windows.Forms.MessageBox.Show("נדרש להתחבר", "שחף תוכנה");
             else
             {
@@ -437,7 +435,7 @@ namespace DrareZa
                                 return;
                             }
 
-                            Marshal.ReleaseComObject(actions);
+                            if (Marshal.IsComObject(actions)) Marshal.ReleaseComObject(actions);
 
                             replyAction.ReplyStyle = Microsoft.Office.Interop.Outlook.OlActionReplyStyle.olIncludeOriginalText;
 
@@ -445,12 +443,12 @@ namespace DrareZa
 
                             replyAction.Execute() as Microsoft.Office.Interop.Outlook.MailItem;
 
-                            Marshal.ReleaseComObject(replyAction);
+                            if (Marshal.IsComObject(replyAction)) Marshal.ReleaseComObject(replyAction);
 
 
-                            DirectoryInfo directory = new DirectoryInfo(@"C:\Zenranor\outlook\Attachments");
+                            DirectoryInfo directory = new DirectoryInfo(System.IO.Path.Combine(Global.ZenranorFolder, "Outlook", "Attachments"));
                             FileInfo[] files = directory.GetFiles();
-                            int fileCount = new DirectoryInfo(@"C:\Zenranor\outlook\Attachments").GetFiles().Length;
+                            int fileCount = new DirectoryInfo(System.IO.Path.Combine(Global.ZenranorFolder, "Outlook", "Attachments")).GetFiles().Length;
 
                             try
                             {
@@ -470,9 +468,9 @@ namespace DrareZa
 
                             newItem.Display(Type.Missing);
 
-                            Marshal.ReleaseComObject(newItem);
+                            if (Marshal.IsComObject(newItem)) Marshal.ReleaseComObject(newItem);
                         }
-                        DirectoryInfo directory1 = new DirectoryInfo(@"C:\Zenranor\outlook\Attachments");
+                        DirectoryInfo directory1 = new DirectoryInfo(System.IO.Path.Combine(Global.ZenranorFolder, "Outlook", "Attachments"));
 
                         foreach (FileInfo f in directory1.GetFiles())
                             f.Delete();

@@ -18,7 +18,7 @@ namespace DrareZa
         {
             List<ClientDetails> clntDtls = new List<ClientDetails>();
 
-            string baseUrl = "https://www.zenranor.example/api/FullNameApi/GetNamesProc?strSearch=" + Uri.EscapeDataString(strSearch ?? "") + "&strParams=" + clientContact;
+            string baseUrl = Global.ZenranorUrl + "/api/FullNameApi/GetNamesProc?strSearch=" + Uri.EscapeDataString(strSearch ?? "") + "&strParams=" + clientContact;
 
             System.Net.ServicePointManager.SecurityProtocol |= System.Net.SecurityProtocolType.Tls11 | System.Net.SecurityProtocolType.Tls12;
 
@@ -56,7 +56,7 @@ namespace DrareZa
         {
             List<ClientDetails> clntDtls = new List<ClientDetails>();
 
-            string baseUrl = "https://www.zenranor.example/api/FullNameApi/GetNumCarProc?strSearch=" + Uri.EscapeDataString(strSearch ?? "") + "&strParams=" + clientContact;
+            string baseUrl = Global.ZenranorUrl + "/api/FullNameApi/GetNumCarProc?strSearch=" + Uri.EscapeDataString(strSearch ?? "") + "&strParams=" + clientContact;
 
             System.Net.ServicePointManager.SecurityProtocol |= System.Net.SecurityProtocolType.Tls11 | System.Net.SecurityProtocolType.Tls12;
 
@@ -94,7 +94,7 @@ namespace DrareZa
         {
             List<ClientDetails> clntDtls = new List<ClientDetails>();
 
-            string baseUrl = "https://www.zenranor.example/api/FullNameApi/GetIdnumProc?strSearch=" + Uri.EscapeDataString(strSearch ?? "") + "&strParams=" + clientContact;
+            string baseUrl = Global.ZenranorUrl + "/api/FullNameApi/GetIdnumProc?strSearch=" + Uri.EscapeDataString(strSearch ?? "") + "&strParams=" + clientContact;
 
             System.Net.ServicePointManager.SecurityProtocol |= System.Net.SecurityProtocolType.Tls11 | System.Net.SecurityProtocolType.Tls12;
 
@@ -132,7 +132,7 @@ namespace DrareZa
         {
             List<ClientDetails> clntDtls = new List<ClientDetails>();
 
-            string baseUrl = "https://www.zenranor.example/api/FullNameApi/GetEmailProc?strSearch=" + Uri.EscapeDataString(strSearch ?? "") + "&strParams=" + clientContact;
+            string baseUrl = Global.ZenranorUrl + "/api/FullNameApi/GetEmailProc?strSearch=" + Uri.EscapeDataString(strSearch ?? "") + "&strParams=" + clientContact;
 
             System.Net.ServicePointManager.SecurityProtocol |= System.Net.SecurityProtocolType.Tls11 | System.Net.SecurityProtocolType.Tls12;
 
@@ -176,11 +176,11 @@ namespace DrareZa
 
             if (activePol)
             {
-                baseUrl = "https://www.zenranor.example/api/ElemGrdApi/elemGridStr/?myClient=" + clientId;
+                baseUrl = Global.ZenranorUrl + "/api/ElemGrdApi/elemGridStr/?myClient=" + clientId;
             }
             else
             {
-                baseUrl = "https://www.zenranor.example/api/ElemGrdApi/elemGridStrAll/?myClient=" + clientId;
+                baseUrl = Global.ZenranorUrl + "/api/ElemGrdApi/elemGridStrAll/?myClient=" + clientId;
             }
 
             using (HttpClient client = new HttpClient())
@@ -218,7 +218,7 @@ namespace DrareZa
         {
             List<ClaimDetails> elemDtls = new List<ClaimDetails>();
 
-            string baseUrl = "https://www.zenranor.example/api/ClaimGrdApi/GetClaimByClientStr?myClient=" + clientId;
+            string baseUrl = Global.ZenranorUrl + "/api/ClaimGrdApi/GetClaimByClientStr?myClient=" + clientId;
 
             System.Net.ServicePointManager.SecurityProtocol |= System.Net.SecurityProtocolType.Tls11 | System.Net.SecurityProtocolType.Tls12;
 
@@ -259,7 +259,7 @@ namespace DrareZa
         {
             List<LifePolDetails> clntDtls = new List<LifePolDetails>();
 
-            string baseUrl = "https://www.zenranor.example/api/LifePol/LifepolGridStr?myClient=" + clientId;
+            string baseUrl = Global.ZenranorUrl + "/api/LifePol/LifepolGridStr?myClient=" + clientId;
 
             System.Net.ServicePointManager.SecurityProtocol |= System.Net.SecurityProtocolType.Tls11 | System.Net.SecurityProtocolType.Tls12;
 
@@ -298,7 +298,7 @@ namespace DrareZa
         {
             List<ImgFiles> imgDtls = new List<ImgFiles>();
 
-            string baseUrl = "https://www.zenranor.example/api/Files/ImageFilesFldrByClientGrp?myClient=" + clientId + "&grp=1" + clientId;
+            string baseUrl = Global.ZenranorUrl + "/api/Files/ImageFilesFldrByClientGrp?myClient=" + clientId + "&grp=1" + clientId;
 
             System.Net.ServicePointManager.SecurityProtocol |= System.Net.SecurityProtocolType.Tls11 | System.Net.SecurityProtocolType.Tls12;
 
@@ -338,7 +338,7 @@ namespace DrareZa
         {
             List<ImgFiles> imgDtls = new List<ImgFiles>();
 
-            string baseUrl = "https://www.zenranor.example/api/Files/ImageFilesFldrByClientGrp?myClient=" + clientId + "&grp=1" + clientId;
+            string baseUrl = Global.ZenranorUrl + "/api/Files/ImageFilesFldrByClientGrp?myClient=" + clientId + "&grp=1" + clientId;
 
             System.Net.ServicePointManager.SecurityProtocol |= System.Net.SecurityProtocolType.Tls11 | System.Net.SecurityProtocolType.Tls12;
 
@@ -379,7 +379,7 @@ namespace DrareZa
         {
             System.Collections.Generic.List<DrareZa.Model.ClientFolders> clntFolders = new System.Collections.Generic.List<DrareZa.Model.ClientFolders>();
 
-            string baseUrl = "https://www.zenranor.example/api/Files/GetFoldersByClient?myClient=" + clientId + "&grp=1";
+            string baseUrl = Global.ZenranorUrl + "/api/Files/GetFoldersByClient?myClient=" + clientId + "&grp=1";
 
             System.Net.ServicePointManager.SecurityProtocol |= System.Net.SecurityProtocolType.Tls11 | System.Net.SecurityProtocolType.Tls12;
 
@@ -427,14 +427,14 @@ namespace DrareZa
 
                 var keysValues = new List<KeyValuePair<string, string>>();
 
-                keysValues.Add(new KeyValuePair<string, string>("resource", "https://www.zenranor.example/"));
+                keysValues.Add(new KeyValuePair<string, string>("resource", Global.ZenranorUrl + "/"));
                 keysValues.Add(new KeyValuePair<string, string>("username", usrTxt));
                 keysValues.Add(new KeyValuePair<string, string>("password", pwdTxt));
                 keysValues.Add(new KeyValuePair<string, string>("grant_type", "password"));
 
                 var content = new FormUrlEncodedContent(keysValues);
 
-                HttpResponseMessage response = await client.PostAsync("https://www.zenranor.example/token", content);
+                HttpResponseMessage response = await client.PostAsync(Global.ZenranorUrl + "/token", content);
 
 
                 if (response.IsSuccessStatusCode)
@@ -453,7 +453,7 @@ namespace DrareZa
         // get user access async
         public async Task<bool> GetUserAccessAsync()
         {
-            string baseUrl = "https://www.zenranor.example/api/UserAgency/GetUserData";
+            string baseUrl = Global.ZenranorUrl + "/api/UserAgency/GetUserData";
 
             System.Net.ServicePointManager.SecurityProtocol |= System.Net.SecurityProtocolType.Tls11 | System.Net.SecurityProtocolType.Tls12;
 
@@ -482,7 +482,7 @@ namespace DrareZa
         // insert email file to dbase async
         public async Task<string> GetInsertedIdClient(string clientId, string clientNum, string fileName, string agencyId, string folderClient, string userId, string subject, string Notes, string folderName)
         {
-            string baseUrl = "https://www.zenranor.example/InsertToDb/GetInsertedFileClientId";
+            string baseUrl = Global.ZenranorUrl + "/InsertToDb/GetInsertedFileClientId";
 
             System.Net.ServicePointManager.SecurityProtocol |= System.Net.SecurityProtocolType.Tls11 | System.Net.SecurityProtocolType.Tls12;
 
@@ -502,7 +502,7 @@ namespace DrareZa
                 var keysValues = new List<KeyValuePair<string, string>>();
                 keysValues.Add(new KeyValuePair<string, string>("clientId", clientId));
                 keysValues.Add(new KeyValuePair<string, string>("clientNum", clientNum));
-                keysValues.Add(new KeyValuePair<string, string>("fileName", subject + "." + ext));
+                keysValues.Add(new KeyValuePair<string, string>("fileName", subject + ext));
                 keysValues.Add(new KeyValuePair<string, string>("agencyId", agencyId));
                 keysValues.Add(new KeyValuePair<string, string>("folderClient", folderClient));
                 keysValues.Add(new KeyValuePair<string, string>("userId", userId));
@@ -532,11 +532,11 @@ namespace DrareZa
         public async Task<string> GetInsertedIdClaimPol(string clientId, string clientNum, string fileName, string agencyId, string folderClient, string userId, string kind, string myHatza, string polNumber, string subject, string Notes)
         {
 
-            string baseUrl = "https://www.zenranor.example/InsertToDb/GetInsertedFilePolId";
+            string baseUrl = Global.ZenranorUrl + "/InsertToDb/GetInsertedFilePolId";
 
             if (kind == "3")
             {
-                baseUrl = "https://www.zenranor.example/InsertToDb/GetInsertedFileClaimId";
+                baseUrl = Global.ZenranorUrl + "/InsertToDb/GetInsertedFileClaimId";
             }
 
             System.Net.ServicePointManager.SecurityProtocol |= System.Net.SecurityProtocolType.Tls11 | System.Net.SecurityProtocolType.Tls12;
@@ -557,7 +557,7 @@ namespace DrareZa
                 var keysValues = new List<KeyValuePair<string, string>>();
                 keysValues.Add(new KeyValuePair<string, string>("clientId", clientId));
                 keysValues.Add(new KeyValuePair<string, string>("clientNum", clientNum));
-                keysValues.Add(new KeyValuePair<string, string>("fileName", subject + "." + ext));
+                keysValues.Add(new KeyValuePair<string, string>("fileName", subject + ext));
                 keysValues.Add(new KeyValuePair<string, string>("agencyId", agencyId));
                 keysValues.Add(new KeyValuePair<string, string>("folderClient", folderClient));
                 keysValues.Add(new KeyValuePair<string, string>("userId", userId));
@@ -592,9 +592,9 @@ namespace DrareZa
 
         public async void LoginSilent()
         {
-            if (System.IO.File.Exists(@"C:\Zenranor\Outlook\Settings\Settings.ini"))
+            if (System.IO.File.Exists(System.IO.Path.Combine(Global.ZenranorFolder, "Outlook", "Settings", "Settings.ini")))
             {
-                string userCreds = System.IO.File.ReadAllText(@"C:\Zenranor\Outlook\Settings\Settings.ini");
+                string userCreds = System.IO.File.ReadAllText(System.IO.Path.Combine(Global.ZenranorFolder, "Outlook", "Settings", "Settings.ini"));
 
                 if (userCreds != null)
 
@@ -609,9 +609,9 @@ namespace DrareZa
 
                         var pwd = splitVals[1];
 
-                        var pathFldr = @"C:\Zenranor\Outlook\Settings";
+                        var pathFldr = System.IO.Path.Combine(Global.ZenranorFolder, "Outlook", "Settings");
 
-                        var pathAttch = @"C:\Zenranor\Outlook\Attachments";
+                        var pathAttch = System.IO.Path.Combine(Global.ZenranorFolder, "Outlook", "Attachments");
 
 
 
@@ -667,7 +667,7 @@ namespace DrareZa
 
                         try
                         {
-                            string pathStr = @"C:\Zenranor\Outlook\Settings\Settings.ini";
+                            string pathStr = System.IO.Path.Combine(Global.ZenranorFolder, "Outlook", "Settings", "Settings.ini");
 
                             string usrCreds = usr + "|" + pwd + "|0|" + userAccess;
 
@@ -702,12 +702,12 @@ namespace DrareZa
                     }
                     else
                     {
-                        System.IO.File.Delete(@"C:\Zenranor\Outlook\Settings\Settings.ini");
+                        System.IO.File.Delete(System.IO.Path.Combine(Global.ZenranorFolder, "Outlook", "Settings", "Settings.ini"));
                     }
                 }
                 else
                 {
-                    System.IO.File.Delete(@"C:\Zenranor\Outlook\Settings\Settings.ini");
+                    System.IO.File.Delete(System.IO.Path.Combine(Global.ZenranorFolder, "Outlook", "Settings", "Settings.ini"));
                 }
             }
         }
