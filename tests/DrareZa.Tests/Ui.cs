@@ -1,0 +1,174 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using DrareZa;
+using MimeKit;
+using OutlookHost;
+using Telerik.WinControls.UI;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace DrareZa.Tests
+{
+    /// <summary>
+    /// Runs each test on one UI thread with a message loop, as the add-in runs inside Outlook.
+    /// A timer there answers every message box (keeping its text in Messages) and closes every
+    /// other modal window (keeping it in Dialogs), as a user would.
+    /// </summary>
+    static class Ui
+    {
+        private static readonly SynchronizationContext context;
+        public static readonly List<string> Messages = new List<string>();
+        public static readonly List<Form> Dialogs = new List<Form>();
+        public static HostWindow Host;
+        public static string MailFolder = Path.Combine(Path.GetTempPath(), "drareza-test-mails");
+
+        static Ui()
+        {
+            var ready = new ManualResetEventSlim();
+            SynchronizationContext ctx = null;
+            var thread = new Thread(() =>
+            {
+                ctx = new WindowsFormsSynchronizationContext();
+                SynchronizationContext.SetSynchronizationContext(ctx);
+                var timer = new System.Windows.Forms.Timer { Interval = 100 };
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                    {
+                        if (form.GetType().Name == "MessageBoxForm")
+                        {
+                            Messages.Add((string)form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form));
+                            form.Close();
+                        }
+                        else if (form.Modal)
+                        {
+                            Dialogs.Add(form);
+                            form.Close();
+                        }
+                    }
+                };
+                timer.Start();
+                ready.Set();
+                Application.Run();
+            });
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.IsBackground = true;
+            thread.Start();
+            ready.Wait();
+            context = ctx;
+        }
+
+        /// <summary>Runs body on the UI thread and waits for it.</summary>
+        public static void Run(Func<Task> body)
+        {
+            var done = new TaskCompletionSource<bool>();
+            context.Post(async _ =>
+            {
+                try
+                {
+                    if (Host == null)
+                    {
+                        WriteMails();
+                        Host = new HostWindow(typeof(Ribbon1).Assembly, MailFolder);
+                        Host.Show();
+                    }
+                    await body();
+                    done.SetResult(true);
+                }
+                catch (Exception e) { done.SetException(e); }
+            }, null);
+            if (!done.Task.Wait(TimeSpan.FromSeconds(90))) throw new TimeoutException();
+            done.Task.GetAwaiter().GetResult();
+        }
+
+        public static async Task Until(Func<bool> condition, string what)
+        {
+            for (int i = 0; i < 300 && !condition(); i++) await Task.Delay(50);
+            Assert.True(condition(), "waited for: " + what + "; messages: " + string.Join(" / ", Messages));
+        }
+
+        /// <summary>A fresh start: no login, no staged files, no open forms but the host.</summary>
+        public static void Reset()
+        {
+            if (Directory.Exists(Global.ZenranorFolder)) Directory.Delete(Global.ZenranorFolder, true);
+            Global.AccessToken = null;
+            Global.Ua = null;
+            Messages.Clear();
+            Dialogs.Clear();
+            foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f != Host).ToList()) form.Close();
+        }
+
+        public static string Folder(params string[] parts) => Path.Combine(new[] { Global.ZenranorFolder, "Outlook" }.Concat(parts).ToArray());
+
+        public static T Field<T>(object owner, string name) =>
+            (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+
+        public static void Invoke(object target, string method, params object[] args) =>
+            target.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(target, args);
+
+        /// <summary>Clicks the host's ribbon button with this label.</summary>
+        public static void Ribbon(string label) =>
+            Host.RibbonBar.Controls.OfType<GroupBox>().SelectMany(g => g.Controls[0].Controls.OfType<Button>()).First(b => b.Text == label).PerformClick();
+
+        public static void SelectMail(string subject)
+        {
+            foreach (ListViewItem item in Host.MailList.Items) item.Selected = item.SubItems[1].Text == subject;
+        }
+
+        /// <summary>Types text into a box, as keys followed by a key-up.</summary>
+        public static void Type(TextBox box, string text)
+        {
+            box.Text = text;
+            Invoke(box, "OnKeyUp", new KeyEventArgs(Keys.A));
+        }
+
+        /// <summary>Clicks (or double-clicks) a cell of a grid as shown.</summary>
+        public static void ClickCell(RadGridView grid, int row, string column, bool twice = false)
+        {
+            var view = grid.Controls.OfType<DataGridView>().First();
+            var args = new DataGridViewCellEventArgs(grid.Columns.IndexOf(grid.Columns[column]), row);
+            typeof(DataGridView).GetMethod(twice ? "OnCellDoubleClick" : "OnCellClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(view, new object[] { args });
+        }
+
+        /// <summary>Logs in through the login form with "remember me", as the user does once.</summary>
+        public static async Task Login()
+        {
+            var login = new RadLogin();
+            login.Show();
+            Field<TextBox>(login, "usrTxt").Text = "dana";
+            Field<TextBox>(login, "pwdTxt").Text = "Dana2026!";
+            Field<CheckBox>(login, "RememberMeChk").Checked = true;
+            Field<Button>(login, "LoginUserBtn").PerformClick();
+            await Until(() => File.Exists(Folder("Settings", "Settings.ini")) && File.ReadAllText(Folder("Settings", "Settings.ini")).Split('|').Length == 6, "login");
+            login.Close();
+            Messages.Clear();
+        }
+
+        private static void WriteMails()
+        {
+            Directory.CreateDirectory(MailFolder);
+            foreach (var f in Directory.GetFiles(MailFolder)) File.Delete(f);
+            Mail("1.eml", "dani.cohen@example.com", "Policy renewal: 2026!!", ("quote.txt", "renewal quote 2026"), ("car.txt", "car 12-345-67"));
+            Mail("2.eml", "moshe@example.com", "Just a question");
+            File.WriteAllText(Path.Combine(MailFolder, "accounts.txt"), "Agency office|office@agency.example\n");
+        }
+
+        private static void Mail(string file, string from, string subject, params (string name, string text)[] attachments)
+        {
+            var message = new MimeMessage { Subject = subject };
+            message.From.Add(MailboxAddress.Parse(from));
+            message.To.Add(MailboxAddress.Parse("office@agency.example"));
+            var body = new BodyBuilder { TextBody = "Body of " + subject };
+            foreach (var a in attachments) body.Attachments.Add(a.name, System.Text.Encoding.UTF8.GetBytes(a.text));
+            message.Body = body.ToMessageBody();
+            message.WriteTo(Path.Combine(MailFolder, file));
+        }
+    }
+}
