@@ -142,9 +142,9 @@ async Task<IResult> Insert(HttpContext ctx, int? kindOfRoute)
     lock (data.Documents) data.Documents.Add(doc);
     return Results.Json(new { Code = "200", Message = "OK", newId = id });
 }
-app.MapPost("/InsertToDb/GetInsertedFileClientId", (HttpContext ctx) => Insert(ctx, 2));
-app.MapPost("/InsertToDb/GetInsertedFilePolId", (HttpContext ctx) => Insert(ctx, null));
-app.MapPost("/InsertToDb/GetInsertedFileClaimId", (HttpContext ctx) => Insert(ctx, 3));
+app.MapPost("/InsertToDb/GetInsertedFileClientId", async (HttpContext ctx) => { return await Insert(ctx, 2); });
+app.MapPost("/InsertToDb/GetInsertedFilePolId", async (HttpContext ctx) => { return await Insert(ctx, null); });
+app.MapPost("/InsertToDb/GetInsertedFileClaimId", async (HttpContext ctx) => { return await Insert(ctx, 3); });
 
 app.Run();
 
