@@ -27,6 +27,8 @@ namespace DrareZa.Tests
         public static readonly List<string> Messages = new List<string>();
         public static readonly List<Form> Dialogs = new List<Form>();
         public static HostWindow Host;
+        /// <summary>The type of modal window a test works in itself.</summary>
+        public static Type Interactive;
         public static string MailFolder = Path.Combine(Path.GetTempPath(), "drareza-test-mails");
 
         static Ui()
@@ -47,7 +49,7 @@ namespace DrareZa.Tests
                             Messages.Add((string)form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form));
                             form.Close();
                         }
-                        else if (form.Modal)
+                        else if (form.Modal && form.GetType() != Interactive)
                         {
                             Dialogs.Add(form);
                             form.Close();
@@ -100,6 +102,7 @@ namespace DrareZa.Tests
             if (Directory.Exists(Global.ZenranorFolder)) Directory.Delete(Global.ZenranorFolder, true);
             Global.AccessToken = null;
             Global.Ua = null;
+            Interactive = null;
             Messages.Clear();
             Dialogs.Clear();
             foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f != Host).ToList()) form.Close();
