@@ -35,7 +35,7 @@ namespace DrareZa
                         string usernameStr = slt[0];
                         string pwdStr = slt[1];
                         string rememberMeStrings = slt[2];
-                        string UaStr = slt[3];
+                        string UaStr = slt[3] + "|" + slt[4];
                         string tokenString = slt[5];
                         usrTxt.Text = usernameStr;
                         pwdTxt.Text = pwdStr;

@@ -240,6 +240,7 @@ namespace Telerik.WinControls.UI
             view.Rows.Clear();
             view.Columns.Clear();
             view.ColumnHeadersVisible = MasterTemplate.ShowColumnHeaders;
+            view.AutoSizeColumnsMode = MasterTemplate.AutoSizeColumnsMode == GridViewAutoSizeColumnsMode.Fill ? DataGridViewAutoSizeColumnsMode.Fill : DataGridViewAutoSizeColumnsMode.None;
             foreach (var c in Columns)
             {
                 DataGridViewColumn col = c is GridViewCheckBoxColumn ? (DataGridViewColumn)new DataGridViewCheckBoxColumn() : new DataGridViewTextBoxColumn();

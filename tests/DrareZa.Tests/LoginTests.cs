@@ -35,8 +35,12 @@ namespace DrareZa.Tests
                 Ui.Ribbon("שמור הודעה");
                 Assert.IsType<RadSaveEmail>(Ui.Dialogs.Single());
 
+                Global.AccessToken = null;
+                Global.Ua = null;
                 var again = new RadLogin();
                 again.Show();
+                Assert.Equal("00000007|zenag", Global.Ua);
+                Assert.Equal(parts[5], Global.AccessToken);
                 Assert.Equal("dana", Ui.Field<TextBox>(again, "usrTxt").Text);
                 Assert.Equal("Dana2026!", Ui.Field<TextBox>(again, "pwdTxt").Text);
                 Assert.True(Ui.Field<CheckBox>(again, "RememberMeChk").Checked);

@@ -56,8 +56,8 @@ namespace OutlookHost
             RibbonBar.Controls.Add(new Label { Text = tab.Label, AutoSize = true, Font = new Font(Font, FontStyle.Bold), Margin = new Padding(6, 18, 6, 0) });
             foreach (RibbonGroup group in tab.Groups.Where(g => g.Visible))
             {
-                var box = new GroupBox { Text = group.Label, AutoSize = true, RightToLeft = RightToLeft.Yes };
-                var row = new FlowLayoutPanel { Dock = DockStyle.Fill, AutoSize = true, WrapContents = false, RightToLeft = RightToLeft.Yes };
+                var box = new GroupBox { Text = group.Label, AutoSize = true, AutoSizeMode = AutoSizeMode.GrowAndShrink, RightToLeft = RightToLeft.Yes };
+                var row = new FlowLayoutPanel { Location = new Point(4, 18), AutoSize = true, AutoSizeMode = AutoSizeMode.GrowAndShrink, WrapContents = false, RightToLeft = RightToLeft.Yes };
                 foreach (RibbonComponent item in group.Items.Where(i => i.Visible))
                 {
                     if (item is RibbonButton button)
