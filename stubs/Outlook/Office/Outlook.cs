@@ -203,7 +203,7 @@ namespace Microsoft.Office.Interop.Outlook
         {
             string names = string.Join(", ", Attachments.Cast<Attachment>().Select(a => a.DisplayName));
             Console.WriteLine("Displayed mail: To: " + To + " | Subject: " + Subject + " | Attachments: " + names);
-            var window = new Form { Text = Subject, Tag = this, Size = new System.Drawing.Size(520, 360) };
+            var window = new Form { Text = "Mail: " + Subject, Tag = this, Size = new System.Drawing.Size(520, 360) };
             window.Controls.Add(new TextBox
             {
                 Multiline = true, ReadOnly = true, Dock = DockStyle.Fill, ScrollBars = ScrollBars.Vertical,
