@@ -1,5 +1,7 @@
 using System.Collections.Generic;
 using System.Configuration;
+using System.IO;
+using System.Linq;
 using DrareZa.Model;
 
 namespace DrareZa
@@ -24,5 +26,11 @@ namespace DrareZa
 
         public static readonly string ZenranorUrl = ConfigurationManager.AppSettings["ZenranorUrl"] ?? "https://www.zenranor.example";
         public static readonly string ZenranorFolder = ConfigurationManager.AppSettings["ZenranorFolder"] ?? @"C:\Zenranor";
+
+        /// <summary>A path under ZenranorFolder\Outlook, such as OutlookPath("Settings", "Settings.ini").</summary>
+        public static string OutlookPath(params string[] parts)
+        {
+            return Path.Combine(new[] { ZenranorFolder, "Outlook" }.Concat(parts).ToArray());
+        }
     }
 }

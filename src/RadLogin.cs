@@ -24,9 +24,9 @@ namespace DrareZa
         public void loadLoginFromSettings()
         {
 
-            if (File.Exists(System.IO.Path.Combine(Global.ZenranorFolder, "Outlook", "Settings", "Settings.ini")))
+            if (File.Exists(Global.OutlookPath("Settings", "Settings.ini")))
             {
-                string settings = File.ReadAllText(System.IO.Path.Combine(Global.ZenranorFolder, "Outlook", "Settings", "Settings.ini"));
+                string settings = File.ReadAllText(Global.OutlookPath("Settings", "Settings.ini"));
                 if (settings != null)
                 {
                     string[] slt = settings.Split('|');
@@ -49,11 +49,11 @@ namespace DrareZa
 
                     }
                     else {
-                        File.Delete(System.IO.Path.Combine(Global.ZenranorFolder, "Outlook", "Settings", "Settings.ini"));
+                        File.Delete(Global.OutlookPath("Settings", "Settings.ini"));
                     }
                 }
                 else {
-                    File.Delete(System.IO.Path.Combine(Global.ZenranorFolder, "Outlook", "Settings", "Settings.ini"));
+                    File.Delete(Global.OutlookPath("Settings", "Settings.ini"));
                 }
             }
 
@@ -64,8 +64,8 @@ namespace DrareZa
         {
             string usr = usrTxt.Text;
             string pwd = pwdTxt.Text;
-            string pathFldr = System.IO.Path.Combine(Global.ZenranorFolder, "Outlook", "Settings");
-            string pathAttch = System.IO.Path.Combine(Global.ZenranorFolder, "Outlook", "Attachments");
+            string pathFldr = Global.OutlookPath("Settings");
+            string pathAttch = Global.OutlookPath("Attachments");
             ServiceAuth serviceAuth = new ServiceAuth();
             Token strToken = await serviceAuth.GetZenranorTokenAsync(usr, pwd);
             if (strToken.AccessToken == "" || strToken.AccessToken == null)
@@ -99,7 +99,7 @@ namespace DrareZa
             string userAccess = Global.Ua;
             try
             {
-                string pathStr = System.IO.Path.Combine(Global.ZenranorFolder, "Outlook", "Settings", "Settings.ini");
+                string pathStr = Global.OutlookPath("Settings", "Settings.ini");
                 string usrCreds = usr + "|" + pwd + "|" + "0" + "|"+ userAccess;
                 if (isRememberPwd)
                 {

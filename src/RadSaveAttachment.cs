@@ -458,7 +458,7 @@ namespace DrareZa
                 Helper helper = new Helper();
                 // The temp folder is created on demand; Directory.CreateDirectory does nothing
                 // when it already exists.
-                string tempDir = System.IO.Path.Combine(Global.ZenranorFolder, "Outlook", "Attachments") + System.IO.Path.DirectorySeparatorChar;
+                string tempDir = Global.OutlookPath("Attachments") + System.IO.Path.DirectorySeparatorChar;
                 if (selObject is Outlook.MailItem)
                 {
                     Outlook.MailItem mailItem = (selObject as Outlook.MailItem);

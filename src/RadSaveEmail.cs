@@ -422,7 +422,7 @@ namespace DrareZa
                     long time = System.DateTime.Now.Ticks;
                     string fileName = Convert.ToString(time);
 
-                    string tempDir = System.IO.Path.Combine(Global.ZenranorFolder, "Outlook");
+                    string tempDir = Global.OutlookPath();
                     // CreateDirectory does nothing when the folder already exists, so it is called
                     // on every save.
                     System.IO.Directory.CreateDirectory(tempDir);

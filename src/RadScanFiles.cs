@@ -34,7 +34,7 @@ namespace DrareZa
             this.radImgView.AllowAddNewRow = false;
 
             /* Delete existing attachments in folder */ 
-            DirectoryInfo di1 = new DirectoryInfo(System.IO.Path.Combine(Global.ZenranorFolder, "Outlook", "Attachments"));
+            DirectoryInfo di1 = new DirectoryInfo(Global.OutlookPath("Attachments"));
             // Empties the Attachments folder each time the window opens, so only files chosen in
             // this session are present. GetFiles throws if the folder does not exist yet. It is
             // created only when attaching.
@@ -45,13 +45,13 @@ namespace DrareZa
             // up.
             try
             {
-                Directory.CreateDirectory(System.IO.Path.Combine(Global.ZenranorFolder, "Outlook", "Downloads"));
+                Directory.CreateDirectory(Global.OutlookPath("Downloads"));
             }
             catch
             {
                 MessageBox.Show("לא ניתן לפתוח תיקיית הגדרות באלוני", "אלוני תוכנה");
             }
-            DirectoryInfo di2 = new DirectoryInfo(System.IO.Path.Combine(Global.ZenranorFolder, "Outlook", "Downloads"));
+            DirectoryInfo di2 = new DirectoryInfo(Global.OutlookPath("Downloads"));
             foreach (FileInfo file in di2.GetFiles())
                 file.Delete();
                                  
@@ -256,7 +256,7 @@ namespace DrareZa
             CloudBlobClient cloudBlobClient = storageAccount.CreateCloudBlobClient();
             CloudBlobContainer cloudBlobContainer = cloudBlobClient.GetContainerReference(agentName);
 
-            Directory.CreateDirectory(System.IO.Path.Combine(Global.ZenranorFolder, "Outlook", "Attachments"));
+            Directory.CreateDirectory(Global.OutlookPath("Attachments"));
             for (int i = 0; i <= radImgView.Rows.Count - 1; ++i)
             {
                 // Cells[0] is the check-box column added in the constructor before any data is
@@ -284,7 +284,7 @@ namespace DrareZa
                     // selected row.
                     try
                     {
-                        string attachmentPath = GetPathInFolder(System.IO.Path.Combine(Global.ZenranorFolder, "Outlook", "Attachments"), fullFilename);
+                        string attachmentPath = GetPathInFolder(Global.OutlookPath("Attachments"), fullFilename);
                         using (var fileStream = System.IO.File.OpenWrite(attachmentPath))
                         {
                             blockBlob.DownloadToStream(fileStream);
@@ -296,7 +296,7 @@ namespace DrareZa
                         MessageBox.Show("קובץ לא קיים או חסר", "אלוני תוכנה");
                     }
 
-                    filesToAttach.Add(System.IO.Path.Combine(Global.ZenranorFolder, "Outlook", "Attachments", fullFilename));
+                    filesToAttach.Add(Global.OutlookPath("Attachments", fullFilename));
 
                     cnt++;
                 }
@@ -360,7 +360,7 @@ namespace DrareZa
                 CloudBlobClient cloudBlobClient = storageAccount.CreateCloudBlobClient();
                 CloudBlobContainer cloudBlobContainer = cloudBlobClient.GetContainerReference(agentName);
 
-                Directory.CreateDirectory(System.IO.Path.Combine(Global.ZenranorFolder, "Outlook", "Downloads"));
+                Directory.CreateDirectory(Global.OutlookPath("Downloads"));
                 fn = radImgView.CurrentRow.Cells["FileName"].Value.ToString();
                 string modFileName = fn.Replace(agentName + "/", "");
                 filename = radImgView.CurrentRow.Cells["DocName"].Value.ToString();
@@ -371,7 +371,7 @@ namespace DrareZa
                 string fullFilename = filename.Replace("." + fileext, "").Replace(":", "").Replace("/", "").Replace("\\\"", "") + "." + fileext;
                 try
                 {
-                    string downloadPath = GetPathInFolder(System.IO.Path.Combine(Global.ZenranorFolder, "Outlook", "Downloads"), fullFilename);
+                    string downloadPath = GetPathInFolder(Global.OutlookPath("Downloads"), fullFilename);
                     using (var fileStream = System.IO.File.OpenWrite(downloadPath))
                     {
                         blockBlob.DownloadToStream(fileStream);

@@ -92,7 +92,7 @@ namespace DrareZa
             // Every action except login and accounts requires this settings file to exist. Only
             // its presence is checked here, not its content. When it is missing, a message is
             // shown and nothing else runs.
-            if (!File.Exists(System.IO.Path.Combine(Global.ZenranorFolder, "Outlook", "Settings", "Settings.ini")))
+            if (!File.Exists(Global.OutlookPath("Settings", "Settings.ini")))
                 System.Windows.Forms.MessageBox.Show("נדרש להתחבר", "שחף תוכנה");
             else
             {
@@ -103,7 +103,7 @@ namespace DrareZa
 
         private void SaveAttachment_Click(object sender, RibbonControlEventArgs e)
         {
-            if (!File.Exists(System.IO.Path.Combine(Global.ZenranorFolder, "Outlook", "Settings", "Settings.ini")))
+            if (!File.Exists(Global.OutlookPath("Settings", "Settings.ini")))
                 System.Windows.Forms.MessageBox.Show("נדרש להתחבר", "שחף תוכנה");
             else
             {
@@ -146,7 +146,7 @@ namespace DrareZa
 
         private void AttachFromZenranor_Click(object sender, RibbonControlEventArgs e)
         {
-            if (!File.Exists(System.IO.Path.Combine(Global.ZenranorFolder, "Outlook", "Settings", "Settings.ini")))
+            if (!File.Exists(Global.OutlookPath("Settings", "Settings.ini")))
                 System.Windows.Forms.MessageBox.Show("נדרש להתחבר", "שחף תוכנה");
             else
             {
@@ -168,11 +168,11 @@ namespace DrareZa
 
         private void Compose_Click(object sender, RibbonControlEventArgs e)
         {
-            if (!File.Exists(System.IO.Path.Combine(Global.ZenranorFolder, "Outlook", "Settings", "Settings.ini")))
+            if (!File.Exists(Global.OutlookPath("Settings", "Settings.ini")))
                 System.Windows.Forms.MessageBox.Show("נדרש להתחבר", "שחף תוכנה");
             else
             {
-                String Path = System.IO.Path.Combine(Global.ZenranorFolder, "Outlook", "Settings");
+                String Path = Global.OutlookPath("Settings");
                 // CreateDirectory does nothing when the folder already exists.
                 System.IO.Directory.CreateDirectory(Path);
                 Microsoft.Office.Interop.Outlook.Application oApp = new Microsoft.Office.Interop.Outlook.Application();
@@ -180,7 +180,7 @@ namespace DrareZa
                 // are added.
                 Microsoft.Office.Interop.Outlook._MailItem oMsg = (Microsoft.Office.Interop.Outlook._MailItem)oApp.CreateItem(Microsoft.Office.Interop.Outlook.OlItemType.olMailItem);
 
-                string p = System.IO.Path.Combine(Global.ZenranorFolder, "Outlook", "Attachments");
+                string p = Global.OutlookPath("Attachments");
                 DirectoryInfo directory = new DirectoryInfo(p);
                 // The attachments folder must already exist. Only the Settings folder is created
                 // above, and GetFiles throws when the directory is missing. This handler has no
@@ -216,7 +216,7 @@ namespace DrareZa
                 // deleting them afterwards does not remove them from the message.
                 oMsg.Display(true);
 
-                DirectoryInfo directory1 = new DirectoryInfo(System.IO.Path.Combine(Global.ZenranorFolder, "Outlook", "Attachments"));
+                DirectoryInfo directory1 = new DirectoryInfo(Global.OutlookPath("Attachments"));
 
                 foreach (FileInfo f in directory1.GetFiles())
                     f.Delete();
@@ -226,7 +226,7 @@ namespace DrareZa
 
         private void ReplyCmd_Click(object sender, RibbonControlEventArgs e)
         {
-            if (!File.Exists(System.IO.Path.Combine(Global.ZenranorFolder, "Outlook", "Settings", "Settings.ini")))
+            if (!File.Exists(Global.OutlookPath("Settings", "Settings.ini")))
                 System.Windows.Forms.MessageBox.Show("נדרש להתחבר", "שחף תוכנה");
             else
             {
@@ -273,9 +273,9 @@ namespace DrareZa
                             if (Marshal.IsComObject(replyAction)) Marshal.ReleaseComObject(replyAction);
 
 
-                            DirectoryInfo directory = new DirectoryInfo(System.IO.Path.Combine(Global.ZenranorFolder, "Outlook", "Attachments"));
+                            DirectoryInfo directory = new DirectoryInfo(Global.OutlookPath("Attachments"));
                             FileInfo[] files = directory.GetFiles();
-                            int fileCount = new DirectoryInfo(System.IO.Path.Combine(Global.ZenranorFolder, "Outlook", "Attachments")).GetFiles().Length;
+                            int fileCount = new DirectoryInfo(Global.OutlookPath("Attachments")).GetFiles().Length;
 
                             try
                             {
@@ -306,7 +306,7 @@ namespace DrareZa
                         // This cleanup is outside the MailItem check. When the first selected item
                         // is not a mail item, the staged files are deleted without being attached
                         // anywhere. When nothing is selected, they are kept.
-                        DirectoryInfo directory1 = new DirectoryInfo(System.IO.Path.Combine(Global.ZenranorFolder, "Outlook", "Attachments"));
+                        DirectoryInfo directory1 = new DirectoryInfo(Global.OutlookPath("Attachments"));
 
                         foreach (FileInfo f in directory1.GetFiles())
                             f.Delete();
@@ -324,7 +324,7 @@ namespace DrareZa
 
         private void ReplyAllCmd_Click(object sender, RibbonControlEventArgs e)
         {
-            if (!File.Exists(System.IO.Path.Combine(Global.ZenranorFolder, "Outlook", "Settings", "Settings.ini")))
+            if (!File.Exists(Global.OutlookPath("Settings", "Settings.ini")))
                 System.Windows.Forms.MessageBox.Show("נדרש להתחבר", "שחף תוכנה");
             else
             {
@@ -365,9 +365,9 @@ namespace DrareZa
                             if (Marshal.IsComObject(replyAction)) Marshal.ReleaseComObject(replyAction);
 
 
-                            DirectoryInfo directory = new DirectoryInfo(System.IO.Path.Combine(Global.ZenranorFolder, "Outlook", "Attachments"));
+                            DirectoryInfo directory = new DirectoryInfo(Global.OutlookPath("Attachments"));
                             FileInfo[] files = directory.GetFiles();
-                            int fileCount = new DirectoryInfo(System.IO.Path.Combine(Global.ZenranorFolder, "Outlook", "Attachments")).GetFiles().Length;
+                            int fileCount = new DirectoryInfo(Global.OutlookPath("Attachments")).GetFiles().Length;
 
                             try
                             {
@@ -392,7 +392,7 @@ namespace DrareZa
                             // stays open.
                             if (Marshal.IsComObject(newItem)) Marshal.ReleaseComObject(newItem);
                         }
-                        DirectoryInfo directory1 = new DirectoryInfo(System.IO.Path.Combine(Global.ZenranorFolder, "Outlook", "Attachments"));
+                        DirectoryInfo directory1 = new DirectoryInfo(Global.OutlookPath("Attachments"));
 
                         foreach (FileInfo f in directory1.GetFiles())
                             f.Delete();
@@ -407,7 +407,7 @@ namespace DrareZa
 
         private void ForwardCmd_Click(object sender, RibbonControlEventArgs e)
         {
-            if (!File.Exists(System.IO.Path.Combine(Global.ZenranorFolder, "Outlook", "Settings", "Settings.ini")))
+            if (!File.Exists(Global.OutlookPath("Settings", "Settings.ini")))
                 System.Windows.Forms.MessageBox.Show("נדרש להתחבר", "שחף תוכנה");
             else
             {
@@ -446,9 +446,9 @@ namespace DrareZa
                             if (Marshal.IsComObject(replyAction)) Marshal.ReleaseComObject(replyAction);
 
 
-                            DirectoryInfo directory = new DirectoryInfo(System.IO.Path.Combine(Global.ZenranorFolder, "Outlook", "Attachments"));
+                            DirectoryInfo directory = new DirectoryInfo(Global.OutlookPath("Attachments"));
                             FileInfo[] files = directory.GetFiles();
-                            int fileCount = new DirectoryInfo(System.IO.Path.Combine(Global.ZenranorFolder, "Outlook", "Attachments")).GetFiles().Length;
+                            int fileCount = new DirectoryInfo(Global.OutlookPath("Attachments")).GetFiles().Length;
 
                             try
                             {
@@ -470,7 +470,7 @@ namespace DrareZa
 
                             if (Marshal.IsComObject(newItem)) Marshal.ReleaseComObject(newItem);
                         }
-                        DirectoryInfo directory1 = new DirectoryInfo(System.IO.Path.Combine(Global.ZenranorFolder, "Outlook", "Attachments"));
+                        DirectoryInfo directory1 = new DirectoryInfo(Global.OutlookPath("Attachments"));
 
                         foreach (FileInfo f in directory1.GetFiles())
                             f.Delete();

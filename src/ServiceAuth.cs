@@ -592,9 +592,9 @@ namespace DrareZa
 
         public async void LoginSilent()
         {
-            if (System.IO.File.Exists(System.IO.Path.Combine(Global.ZenranorFolder, "Outlook", "Settings", "Settings.ini")))
+            if (System.IO.File.Exists(Global.OutlookPath("Settings", "Settings.ini")))
             {
-                string userCreds = System.IO.File.ReadAllText(System.IO.Path.Combine(Global.ZenranorFolder, "Outlook", "Settings", "Settings.ini"));
+                string userCreds = System.IO.File.ReadAllText(Global.OutlookPath("Settings", "Settings.ini"));
 
                 if (userCreds != null)
 
@@ -609,9 +609,9 @@ namespace DrareZa
 
                         var pwd = splitVals[1];
 
-                        var pathFldr = System.IO.Path.Combine(Global.ZenranorFolder, "Outlook", "Settings");
+                        var pathFldr = Global.OutlookPath("Settings");
 
-                        var pathAttch = System.IO.Path.Combine(Global.ZenranorFolder, "Outlook", "Attachments");
+                        var pathAttch = Global.OutlookPath("Attachments");
 
 
 
@@ -667,7 +667,7 @@ namespace DrareZa
 
                         try
                         {
-                            string pathStr = System.IO.Path.Combine(Global.ZenranorFolder, "Outlook", "Settings", "Settings.ini");
+                            string pathStr = Global.OutlookPath("Settings", "Settings.ini");
 
                             string usrCreds = usr + "|" + pwd + "|0|" + userAccess;
 
@@ -702,12 +702,12 @@ namespace DrareZa
                     }
                     else
                     {
-                        System.IO.File.Delete(System.IO.Path.Combine(Global.ZenranorFolder, "Outlook", "Settings", "Settings.ini"));
+                        System.IO.File.Delete(Global.OutlookPath("Settings", "Settings.ini"));
                     }
                 }
                 else
                 {
-                    System.IO.File.Delete(System.IO.Path.Combine(Global.ZenranorFolder, "Outlook", "Settings", "Settings.ini"));
+                    System.IO.File.Delete(Global.OutlookPath("Settings", "Settings.ini"));
                 }
             }
         }

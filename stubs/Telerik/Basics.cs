@@ -47,7 +47,6 @@ namespace Telerik.WinControls.UI
 
     public class RadTextBox : TextBox, ISupportInitialize
     {
-        public string NullText { get; set; }
         public void BeginInit() { }
         public void EndInit() { }
     }
@@ -57,7 +56,6 @@ namespace Telerik.WinControls.UI
         public ContentAlignment TextAlignment { get => TextAlign; set => TextAlign = value; }
         public ContentAlignment ImageAlignment { get => ImageAlign; set => ImageAlign = value; }
         public DisplayStyle DisplayStyle { get; set; }
-        public string ThemeName { get; set; }
         public void BeginInit() { }
         public void EndInit() { }
     }
@@ -74,7 +72,6 @@ namespace Telerik.WinControls.UI
         public event StateChangedEventHandler ToggleStateChanged;
         public bool IsChecked { get => Checked; set => Checked = value; }
         public ToggleState ToggleState { get => Checked ? ToggleState.On : ToggleState.Off; set => Checked = value == ToggleState.On; }
-        public ContentAlignment TextAlignment { get => TextAlign; set => TextAlign = value; }
         protected override void OnCheckedChanged(EventArgs e)
         {
             base.OnCheckedChanged(e);
@@ -90,7 +87,6 @@ namespace Telerik.WinControls.UI
         public bool IsChecked { get => Checked; set => Checked = value; }
         public ToggleState ToggleState { get => Checked ? ToggleState.On : ToggleState.Off; set => Checked = value == ToggleState.On; }
         public CheckState CheckState { get => Checked ? CheckState.Checked : CheckState.Unchecked; set => Checked = value == CheckState.Checked; }
-        public ContentAlignment TextAlignment { get => TextAlign; set => TextAlign = value; }
         protected override void OnCheckedChanged(EventArgs e)
         {
             base.OnCheckedChanged(e);

@@ -13,7 +13,7 @@ using Telerik.WinControls.Data;
 
 namespace Telerik.WinControls.Data
 {
-    public enum FilterOperator { None, IsEqualTo, Contains, StartsWith }
+    public enum FilterOperator { None, Contains }
     public enum FilterLogicalOperator { And, Or }
 
     public class FilterDescriptor
@@ -25,18 +25,11 @@ namespace Telerik.WinControls.Data
         public FilterOperator Operator { get; set; }
         public object Value { get; set; }
 
-        /// <summary>An empty value keeps every row.</summary>
+        /// <summary>True when the field contains the value; an empty value keeps every row.</summary>
         public virtual bool Matches(Func<string, object> field)
         {
             string wanted = Convert.ToString(Value);
-            if (string.IsNullOrEmpty(wanted)) return true;
-            string actual = Convert.ToString(field(PropertyName)) ?? "";
-            switch (Operator)
-            {
-                case FilterOperator.IsEqualTo: return actual == wanted;
-                case FilterOperator.StartsWith: return actual.StartsWith(wanted, StringComparison.CurrentCultureIgnoreCase);
-                default: return actual.IndexOf(wanted, StringComparison.CurrentCultureIgnoreCase) >= 0;
-            }
+            return string.IsNullOrEmpty(wanted) || (Convert.ToString(field(PropertyName)) ?? "").IndexOf(wanted, StringComparison.CurrentCultureIgnoreCase) >= 0;
         }
     }
 
@@ -109,8 +102,7 @@ namespace Telerik.WinControls.UI
 
     public class GridViewDataRowInfo
     {
-        public GridViewDataRowInfo(object item, GridViewCellInfoCollection cells) { DataBoundItem = item; Cells = cells; }
-        public object DataBoundItem { get; }
+        public GridViewDataRowInfo(GridViewCellInfoCollection cells) { Cells = cells; }
         public GridViewCellInfoCollection Cells { get; }
     }
 
@@ -217,7 +209,7 @@ namespace Telerik.WinControls.UI
                 CurrentRow = null;
                 CurrentCell = null;
                 foreach (object item in (IEnumerable)value ?? new object[0])
-                    Rows.Add(new GridViewDataRowInfo(item, new GridViewCellInfoCollection(Columns.Select(c =>
+                    Rows.Add(new GridViewDataRowInfo(new GridViewCellInfoCollection(Columns.Select(c =>
                         new GridViewCellInfo(c, props.FirstOrDefault(p => p.Name == c.FieldName)?.GetValue(item))).ToList())));
                 rendering = false;
                 Render();

@@ -137,7 +137,7 @@ async Task<IResult> Insert(HttpContext ctx, int? kindOfRoute)
         ID = id, ClientId = client.Id.ToString(), DocDate = DateTime.Now, DocName = fileName, Ext = ext, Kind = kind,
         FolderName = form.ContainsKey("FolderName") ? form["FolderName"].ToString() : form["folderClient"].ToString(),
         FileName = AgencyOf(user).Container + "/" + client.ClientNum + "/" + id + "." + ext,
-        Note = form["Notes"].ToString(), AgencyId = user.AgencyId, Target = kind == 2 ? "" : myHatza + ":" + form["polNumber"] + form["claimNumber"]
+        Note = form["Notes"].ToString(), AgencyId = user.AgencyId
     };
     lock (data.Documents) data.Documents.Add(doc);
     return Results.Json(new { Code = "200", Message = "OK", newId = id });
@@ -180,5 +180,4 @@ class Document
     public int AgencyId { get; set; }
     public int? Kind { get; set; }
     public string Ext { get; set; } = "";
-    public string Target { get; set; } = "";
 }

@@ -10,7 +10,7 @@ namespace DrareZa.Tests
     /// <summary>Login through RadLogin, and the silent login that a 401 answer runs.</summary>
     public class LoginTests
     {
-        private static string SettingsFile => Ui.Folder("Settings", "Settings.ini");
+        private static string SettingsFile => Global.OutlookPath("Settings", "Settings.ini");
 
         [Fact]
         public void Login_writes_six_part_settings_opens_the_save_buttons_and_fills_the_form_again()
@@ -29,7 +29,7 @@ namespace DrareZa.Tests
                 string[] parts = File.ReadAllText(SettingsFile).Split('|');
                 Assert.Equal(new[] { "dana", "Dana2026!", "1", "00000007", "zenag" }, parts.Take(5));
                 Assert.True(parts[5].Length >= 100);
-                Assert.True(Directory.Exists(Ui.Folder("Attachments")));
+                Assert.True(Directory.Exists(Global.OutlookPath("Attachments")));
                 login.Close();
 
                 Ui.Ribbon("שמור הודעה");
@@ -61,7 +61,7 @@ namespace DrareZa.Tests
                 Ui.Field<Button>(login, "LoginUserBtn").PerformClick();
                 await Ui.Until(() => Ui.Messages.Count == 1, "the refusal");
                 Assert.Equal("שם משתמש ו/או סיסמה לא נכונים", Ui.Messages[0]);
-                Assert.False(Directory.Exists(Ui.Folder("Settings")));
+                Assert.False(Directory.Exists(Global.OutlookPath("Settings")));
                 Assert.False(Global.IsLogedIn);
                 login.Close();
             });

@@ -12,8 +12,8 @@ namespace DrareZa.Tests
     {
         private static void Stage(params string[] names)
         {
-            Directory.CreateDirectory(Ui.Folder("Attachments"));
-            foreach (var name in names) File.WriteAllText(Ui.Folder("Attachments", name), "staged " + name);
+            Directory.CreateDirectory(Global.OutlookPath("Attachments"));
+            foreach (var name in names) File.WriteAllText(Global.OutlookPath("Attachments", name), "staged " + name);
         }
 
         private static MailItem OpenMail(string subject) =>
@@ -46,7 +46,7 @@ namespace DrareZa.Tests
                 await Ui.Until(() => Ui.Messages.Count == 7, "seven messages");
                 Assert.All(Ui.Messages, m => Assert.Equal("נדרש להתחבר", m));
                 Assert.Empty(Ui.Dialogs);
-                Assert.True(File.Exists(Ui.Folder("Attachments", "a.txt")));
+                Assert.True(File.Exists(Global.OutlookPath("Attachments", "a.txt")));
             });
         }
 
@@ -61,7 +61,7 @@ namespace DrareZa.Tests
                 Ui.Ribbon("צור הודעה");
                 var mail = (MailItem)Ui.Dialogs.Single().Tag;
                 Assert.Equal(new[] { "a.txt", "b.pdf" }, mail.Attachments.Cast<Attachment>().Select(a => a.FileName).OrderBy(n => n));
-                Assert.Empty(Directory.GetFiles(Ui.Folder("Attachments")));
+                Assert.Empty(Directory.GetFiles(Global.OutlookPath("Attachments")));
             });
         }
 
@@ -79,7 +79,7 @@ namespace DrareZa.Tests
                 var reply = OpenMail("RE: Policy renewal: 2026!!");
                 Assert.Equal("dani.cohen@example.com", reply.To);
                 Assert.Equal("r.txt", reply.Attachments[1].FileName);
-                Assert.Empty(Directory.GetFiles(Ui.Folder("Attachments")));
+                Assert.Empty(Directory.GetFiles(Global.OutlookPath("Attachments")));
 
                 Stage("all.txt");
                 Ui.Ribbon("השב לכולם");
@@ -91,7 +91,7 @@ namespace DrareZa.Tests
                 Ui.Ribbon("העבר");
                 var forward = OpenMail("FW: Policy renewal: 2026!!");
                 Assert.Equal(new[] { "quote.txt", "car.txt", "fw.txt" }, forward.Attachments.Cast<Attachment>().Select(a => a.FileName));
-                Assert.Empty(Directory.GetFiles(Ui.Folder("Attachments")));
+                Assert.Empty(Directory.GetFiles(Global.OutlookPath("Attachments")));
                 Assert.Empty(Ui.Messages);
             });
         }
@@ -109,7 +109,7 @@ namespace DrareZa.Tests
                 Stage("keep.txt");
                 Ui.Ribbon("השב");
                 Assert.IsType<RadOfficeInstall>(Ui.Dialogs.Single());
-                Assert.True(File.Exists(Ui.Folder("Attachments", "keep.txt")));
+                Assert.True(File.Exists(Global.OutlookPath("Attachments", "keep.txt")));
             });
         }
 

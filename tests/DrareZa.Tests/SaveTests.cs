@@ -22,9 +22,21 @@ namespace DrareZa.Tests
         internal static async Task<ImgFiles> Document(string clientId, string docName) =>
             (await new ServiceAuth().GetImgFilesAsync(clientId)).FirstOrDefault(d => d.DocName == docName);
 
-        /// <summary>Picks a client from the grid of a save or load form, after a search filled it.</summary>
-        internal static async Task PickClient(Form form, string fullName)
+        /// <summary>A fresh login, then the save form on the mail with this subject.</summary>
+        internal static async Task<RadSaveEmail> OpenSaveEmail(string subject)
         {
+            Ui.Reset();
+            await Ui.Login();
+            Ui.SelectMail(subject);
+            var form = new RadSaveEmail();
+            form.Show();
+            return form;
+        }
+
+        /// <summary>Picks a client from the grid of a save or load form, after typing its name or another search.</summary>
+        internal static async Task PickClient(Form form, string fullName, string typed = null)
+        {
+            if (typed != null) Ui.Type(F<TextBox>(form, "clientSearchTxt"), typed);
             var grid = F<RadGridView>(form, "dataGridClients");
             await Ui.Until(() => grid.Rows.Any(r => (string)r.Cells["FullName"].Value == fullName), fullName + " listed");
             Ui.ClickCell(grid, grid.Rows.FindIndex(r => (string)r.Cells["FullName"].Value == fullName), "FullName");
@@ -41,11 +53,7 @@ namespace DrareZa.Tests
         {
             Ui.Run(async () =>
             {
-                Ui.Reset();
-                await Ui.Login();
-                Ui.SelectMail("Policy renewal: 2026!!");
-                var form = new RadSaveEmail();
-                form.Show();
+                var form = await OpenSaveEmail("Policy renewal: 2026!!");
                 Assert.Equal("Policy renewal: 2026!!", F<TextBox>(form, "subjectTxt").Text);
                 Assert.Equal("office@agency.example", F<TextBox>(form, "radToTxt").Text);
                 F<RadDropDownList>(form, "searchByDrpdn").SelectedIndex = 3;
@@ -73,15 +81,10 @@ namespace DrareZa.Tests
         {
             Ui.Run(async () =>
             {
-                Ui.Reset();
-                await Ui.Login();
-                Ui.SelectMail("Policy renewal: 2026!!");
-                var form = new RadSaveEmail();
-                form.Show();
+                var form = await OpenSaveEmail("Policy renewal: 2026!!");
                 var save = F<Button>(form, "saveEmailToCmd");
                 save.PerformClick();
-                Ui.Type(F<TextBox>(form, "clientSearchTxt"), "דני");
-                await PickClient(form, "דני כהן");
+                await PickClient(form, "דני כהן", "דני");
                 F<TextBox>(form, "subjectTxt").Text = "!!!";
                 save.PerformClick();
 
@@ -89,8 +92,7 @@ namespace DrareZa.Tests
                 F<RadRadioButton>(form, "elmPolRdo").IsChecked = true;
                 var elem = F<RadMultiColumnComboBox>(form, "radMcElem");
                 await Pick(elem, 0);
-                Ui.Type(F<TextBox>(form, "clientSearchTxt"), "משה");
-                await PickClient(form, "משה ישראלי");
+                await PickClient(form, "משה ישראלי", "משה");
                 await Ui.Until(() => elem.EditorControl.Rows.Count == 0 && elem.Text == "", "the previous client's policy cleared");
                 save.PerformClick();
                 await Ui.Until(() => Ui.Messages.Count == 3, "three refusals");
@@ -104,13 +106,8 @@ namespace DrareZa.Tests
         {
             Ui.Run(async () =>
             {
-                Ui.Reset();
-                await Ui.Login();
-                Ui.SelectMail("Just a question");
-                var form = new RadSaveEmail();
-                form.Show();
-                Ui.Type(F<TextBox>(form, "clientSearchTxt"), "דני");
-                await PickClient(form, "דני כהן");
+                var form = await OpenSaveEmail("Just a question");
+                await PickClient(form, "דני כהן", "דני");
                 F<RadRadioButton>(form, "elmPolRdo").IsChecked = true;
                 await Ui.Until(() => F<RadMultiColumnComboBox>(form, "radMcElem").EditorControl.Rows.Count == 1, "the active policy");
                 F<RadCheckBox>(form, "AllElmChk").IsChecked = true;
@@ -193,8 +190,7 @@ namespace DrareZa.Tests
                 form.Show();
                 var list = F<RadCheckedDropDownList>(form, "radChckDdlAttchmnts");
                 Assert.Equal(new[] { "quote.txt", "car.txt" }, list.Items.Select(i => i.Text));
-                Ui.Type(F<TextBox>(form, "clientSearchTxt"), "רות");
-                await PickClient(form, "רות לוי");
+                await PickClient(form, "רות לוי", "רות");
                 F<Button>(form, "saveEmailToCmd").PerformClick();
                 await Ui.Until(() => Ui.Messages.Count == 1, "nothing ticked");
                 Assert.Equal("לא נבחרו קבצים לשמירה", Ui.Messages[0]);

@@ -20,13 +20,8 @@ namespace DrareZa.Tests
         {
             Ui.Run(async () =>
             {
-                Ui.Reset();
-                await Ui.Login();
-                Ui.SelectMail("Just a question");
-                var save = new RadSaveEmail();
-                save.Show();
-                Ui.Type(F<TextBox>(save, "clientSearchTxt"), "משה");
-                await PickClient(save, "משה ישראלי");
+                var save = await OpenSaveEmail("Just a question");
+                await PickClient(save, "משה ישראלי", "משה");
                 F<TextBox>(save, "fldrNameTxt").Text = "הצעות";
                 F<Button>(save, "saveEmailToCmd").PerformClick();
                 await Ui.Until(() => Ui.Messages.Contains("הודעת מייל נשמרה"), "the saved mail");
@@ -36,8 +31,7 @@ namespace DrareZa.Tests
                 System.Threading.SynchronizationContext.Current.Post(_ => Ui.Ribbon("טען קבצים משחף"), null);
                 await Ui.Until(() => Application.OpenForms.OfType<RadScanFiles>().Any(), "the load form");
                 var scan = Application.OpenForms.OfType<RadScanFiles>().Single();
-                Ui.Type(F<TextBox>(scan, "clientSearchTxt"), "משה");
-                await PickClient(scan, "משה ישראלי");
+                await PickClient(scan, "משה ישראלי", "משה");
                 var docs = F<RadGridView>(scan, "radImgView");
                 await Ui.Until(() => Row(docs, "Just a question.msg") >= 0, "the saved mail listed");
                 int all = docs.Rows.Count;
@@ -49,15 +43,15 @@ namespace DrareZa.Tests
                 docs.Controls.OfType<DataGridView>().Single().Rows[Row(docs, "Just a question.msg")].Cells[0].Value = true;
                 F<Button>(scan, "AttachSelectedFiles").PerformClick();
                 await Ui.Until(() => !scan.Visible, "the load form closed");
-                Assert.True(File.Exists(Ui.Folder("Attachments", "Just a question.msg")));
+                Assert.True(File.Exists(Global.OutlookPath("Attachments", "Just a question.msg")));
 
                 Ui.Ribbon("צור הודעה");
                 var mail = (MailItem)Ui.Dialogs.Single().Tag;
                 Assert.Equal("Just a question.msg", mail.Attachments[1].FileName);
-                string carried = Path.Combine(Ui.Folder(), "carried.msg");
+                string carried = Path.Combine(Global.OutlookPath(), "carried.msg");
                 mail.Attachments[1].SaveAsFile(carried);
                 Assert.Contains("Subject: Just a question", File.ReadAllText(carried));
-                Assert.Empty(Directory.GetFiles(Ui.Folder("Attachments")));
+                Assert.Empty(Directory.GetFiles(Global.OutlookPath("Attachments")));
             });
         }
 
@@ -68,7 +62,7 @@ namespace DrareZa.Tests
             {
                 Ui.Reset();
                 await Ui.Login();
-                string notes = Path.Combine(Ui.Folder(), "notes.txt");
+                string notes = Path.Combine(Global.OutlookPath(), "notes.txt");
                 File.WriteAllText(notes, "claim notes");
                 await new UploadToAzure().UploadEmailAsync(notes, "1002", "2", "txt", "2", "0", "", "Claim notes", "", "תביעות");
 
@@ -82,7 +76,7 @@ namespace DrareZa.Tests
                 await Ui.Until(() => Row(docs, "Claim notes.txt") >= 0, "the filed notes listed");
 
                 Ui.ClickCell(docs, Row(docs, "Claim notes.txt"), "DocName", true);
-                Assert.Equal("claim notes", File.ReadAllText(Ui.Folder("Downloads", "Claim notes.txt")));
+                Assert.Equal("claim notes", File.ReadAllText(Global.OutlookPath("Downloads", "Claim notes.txt")));
                 // Mono's Process.Start of a document does not hand it to xdg-open here: it answers
                 // "Access denied", which the form reports after the download.
                 Ui.Messages.RemoveAll(m => m.EndsWith("Access denied"));
@@ -96,8 +90,7 @@ namespace DrareZa.Tests
 
                 scan = new RadScanFiles();
                 scan.Show();
-                Ui.Type(F<TextBox>(scan, "clientSearchTxt"), "דני");
-                await PickClient(scan, "דני כהן");
+                await PickClient(scan, "דני כהן", "דני");
                 docs = F<RadGridView>(scan, "radImgView");
                 await Ui.Until(() => Row(docs, "רישיון רכב.pdf") >= 0, "the scanned license listed");
                 Ui.ClickCell(docs, Row(docs, "רישיון רכב.pdf"), "DocName", true);

@@ -108,8 +108,6 @@ namespace DrareZa.Tests
             foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f != Host).ToList()) form.Close();
         }
 
-        public static string Folder(params string[] parts) => Path.Combine(new[] { Global.ZenranorFolder, "Outlook" }.Concat(parts).ToArray());
-
         public static T Field<T>(object owner, string name) =>
             (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
 
@@ -149,7 +147,7 @@ namespace DrareZa.Tests
             Field<TextBox>(login, "pwdTxt").Text = "Dana2026!";
             Field<CheckBox>(login, "RememberMeChk").Checked = true;
             Field<Button>(login, "LoginUserBtn").PerformClick();
-            await Until(() => File.Exists(Folder("Settings", "Settings.ini")) && File.ReadAllText(Folder("Settings", "Settings.ini")).Split('|').Length == 6, "login");
+            await Until(() => File.Exists(Global.OutlookPath("Settings", "Settings.ini")) && File.ReadAllText(Global.OutlookPath("Settings", "Settings.ini")).Split('|').Length == 6, "login");
             login.Close();
             Messages.Clear();
         }

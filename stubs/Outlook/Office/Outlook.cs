@@ -46,13 +46,12 @@ namespace Microsoft.Office.Interop.Outlook
     }
 
     /// <summary>The selected items, 1-based; the host window sets them.</summary>
-    public class Selection : IEnumerable
+    public class Selection
     {
         private readonly List<object> items = new List<object>();
         public int Count => items.Count;
         public object this[int index] => items[index - 1];
         public void Set(IEnumerable<object> selected) { items.Clear(); items.AddRange(selected); }
-        public IEnumerator GetEnumerator() => items.GetEnumerator();
     }
 
     public class NameSpace
@@ -70,8 +69,6 @@ namespace Microsoft.Office.Interop.Outlook
     public class Accounts : IEnumerable
     {
         private readonly List<Account> items = new List<Account>();
-        public int Count => items.Count;
-        public Account this[int index] => items[index - 1];
         public void Add(Account account) => items.Add(account);
         public IEnumerator GetEnumerator() => items.GetEnumerator();
     }

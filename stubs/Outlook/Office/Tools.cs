@@ -106,11 +106,9 @@ namespace Microsoft.Office.Tools.Outlook
         private readonly Factory factory;
         protected OutlookAddInBase(Factory factory, IServiceProvider serviceProvider, string primaryCookie, string identifier) { this.factory = factory; }
         public event EventHandler Startup;
-        public event EventHandler Shutdown;
         protected virtual void Initialize() { }
         protected virtual void FinishInitialization() { }
         protected virtual void OnStartup() => Startup?.Invoke(this, EventArgs.Empty);
-        protected virtual void OnShutdown() => Shutdown?.Invoke(this, EventArgs.Empty);
         protected T GetHostItem<T>(Type type, string name) => (T)Activator.CreateInstance(type);
 
         /// <summary>Initializes and starts the add-in, then creates and loads every ribbon class of its assembly.</summary>
@@ -124,6 +122,5 @@ namespace Microsoft.Office.Tools.Outlook
             ribbons.ForEach(r => r.OnLoad());
             return ribbons;
         }
-        public void Unload() => OnShutdown();
     }
 }

@@ -47,7 +47,6 @@ namespace OutlookHost
             foreach (RibbonBase ribbon in addInObject.Load())
                 foreach (RibbonTab tab in ribbon.Tabs.Where(t => t.Visible))
                     ShowTab(tab);
-            FormClosed += (s, e) => addInObject.Unload();
             if (MailList.Items.Count > 0) MailList.Items[0].Selected = true;
         }
 
