@@ -1,7 +1,7 @@
 // Stand-in for the Zenranor web API that DrareZa's ServiceAuth calls: password-grant bearer
-// tokens, the user's agency access string, client searches, policies, claims, client folders and
-// documents, answered from seed.json beside this file; documents that the add-in files are kept
-// in memory and listed from then on. Run: dotnet run -- --urls http://127.0.0.1:5081
+// tokens, the user's agency access string, client searches, policies, claims and client folders,
+// answered from seed.json beside this file; a client's documents are those that the add-in files,
+// kept in memory and listed from then on. Run: dotnet run -- --urls http://127.0.0.1:5081
 using System.Collections.Concurrent;
 using System.Security.Cryptography;
 using System.Text.Json;
@@ -11,7 +11,7 @@ builder.Services.ConfigureHttpJsonOptions(o => o.SerializerOptions.PropertyNamin
 var app = builder.Build();
 var data = JsonSerializer.Deserialize<Seed>(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "seed.json")))!;
 var tokens = new ConcurrentDictionary<string, User>();
-int nextId = data.Documents.Select(d => int.Parse(d.ID)).DefaultIfEmpty(0).Max();
+int nextId = 0;
 
 User Caller(HttpContext ctx) => tokens[ctx.Request.Headers.Authorization.ToString().Substring("Bearer ".Length)];
 Agency AgencyOf(User u) => data.Agencies.First(a => a.Id == u.AgencyId);

@@ -4,6 +4,7 @@ using System.Threading.Tasks;
 using System.Windows.Forms;
 using DrareZa.Model;
 using Microsoft.WindowsAzure.Storage;
+using Microsoft.WindowsAzure.Storage.Blob;
 using Telerik.WinControls.UI;
 using Xunit;
 
@@ -15,9 +16,9 @@ namespace DrareZa.Tests
         internal static T F<T>(object form, string name) => Ui.Field<T>(form, name);
 
         /// <summary>The stored blob of a listed document, read from the agency's container.</summary>
-        internal static string Blob(ImgFiles doc) =>
+        internal static CloudBlockBlob Blob(ImgFiles doc) =>
             CloudStorageAccount.Parse(ConfigurationManager.ConnectionStrings["StorageConnectionString"].ConnectionString)
-                .CreateCloudBlobClient().GetContainerReference("zenag").GetBlockBlobReference(doc.FileName.Substring("zenag/".Length)).DownloadText();
+                .CreateCloudBlobClient().GetContainerReference("zenag").GetBlockBlobReference(doc.FileName.Substring("zenag/".Length));
 
         internal static async Task<ImgFiles> Document(string clientId, string docName) =>
             (await new ServiceAuth().GetImgFilesAsync(clientId)).FirstOrDefault(d => d.DocName == docName);
@@ -71,7 +72,7 @@ namespace DrareZa.Tests
                 var doc = await Document("1", "Policy renewal 2026.msg");
                 Assert.Equal(0, doc.Kind);
                 Assert.Equal("msg", doc.Ext);
-                Assert.Contains("Subject: Policy renewal: 2026!!", Blob(doc));
+                Assert.Contains("Subject: Policy renewal: 2026!!", Blob(doc).DownloadText());
                 form.Close();
             });
         }
@@ -205,7 +206,7 @@ namespace DrareZa.Tests
 
                 var doc = await Document("2", "car.txt");
                 Assert.Equal(3, doc.Kind);
-                Assert.Equal("car 12-345-67", Blob(doc));
+                Assert.Equal("car 12-345-67", Blob(doc).DownloadText());
                 Assert.Null(await Document("2", "quote.txt"));
                 form.Close();
             });

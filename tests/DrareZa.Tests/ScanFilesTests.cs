@@ -65,6 +65,8 @@ namespace DrareZa.Tests
                 string notes = Path.Combine(Global.OutlookPath(), "notes.txt");
                 File.WriteAllText(notes, "claim notes");
                 await new UploadToAzure().UploadEmailAsync(notes, "1002", "2", "txt", "2", "0", "", "Claim notes", "", "תביעות");
+                File.Move(notes, Path.ChangeExtension(notes, "msg"));
+                await new UploadToAzure().UploadEmailAsync(Path.ChangeExtension(notes, "msg"), "1002", "2", "msg", "2", "0", "", "Claim 88123", "", "תביעות");
 
                 var scan = new RadScanFiles();
                 scan.Show();
@@ -73,7 +75,7 @@ namespace DrareZa.Tests
                 F<Button>(scan, "radSearchBttn").PerformClick();
                 await PickClient(scan, "רות לוי");
                 var docs = F<RadGridView>(scan, "radImgView");
-                await Ui.Until(() => Row(docs, "Claim notes.txt") >= 0, "the filed notes listed");
+                await Ui.Until(() => Row(docs, "Claim 88123.msg") >= 0, "the filed mail listed");
 
                 Ui.ClickCell(docs, Row(docs, "Claim notes.txt"), "DocName", true);
                 Assert.Equal("claim notes", File.ReadAllText(Global.OutlookPath("Downloads", "Claim notes.txt")));
@@ -86,14 +88,9 @@ namespace DrareZa.Tests
                 F<Button>(scan, "AttachSelectedFiles").PerformClick();
                 await Ui.Until(() => Ui.Messages.Count == 2, "two refusals");
                 Assert.Equal(new[] { "לא ניתן לפתוח 2 חלונות באוטלוק", "לא נבחרו קבצים לצירוף" }, Ui.Messages);
-                scan.Close();
 
-                scan = new RadScanFiles();
-                scan.Show();
-                await PickClient(scan, "דני כהן", "דני");
-                docs = F<RadGridView>(scan, "radImgView");
-                await Ui.Until(() => Row(docs, "רישיון רכב.pdf") >= 0, "the scanned license listed");
-                Ui.ClickCell(docs, Row(docs, "רישיון רכב.pdf"), "DocName", true);
+                Blob(await Document("2", "Claim notes.txt")).Delete();
+                Ui.ClickCell(docs, Row(docs, "Claim notes.txt"), "DocName", true);
                 await Ui.Until(() => Ui.Messages.Count == 3, "the missing file");
                 Assert.StartsWith("קובץ לא קיים או חסר", Ui.Messages[2]);
                 scan.Close();
