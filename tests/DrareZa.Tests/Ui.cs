@@ -1,8 +1,10 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.InteropServices;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
@@ -31,39 +33,56 @@ namespace DrareZa.Tests
         public static Type Interactive;
         public static string MailFolder = Path.Combine(Path.GetTempPath(), "drareza-test-mails");
 
+        /// <summary>
+        /// A connection to the X server, held for the whole run and made before the UI thread
+        /// starts. GDI+ opens and closes a connection of its own just before WinForms opens the
+        /// display; were that the only client, Xvfb would reset as it closed, and WinForms'
+        /// connection, made during the reset, would fail now and then.
+        /// </summary>
+        private static readonly IntPtr display = XOpenDisplay(null);
+
+        [DllImport("libX11.so.6")]
+        private static extern IntPtr XOpenDisplay(string name);
+
         static Ui()
         {
             var ready = new ManualResetEventSlim();
             SynchronizationContext ctx = null;
+            Exception failed = null;
             var thread = new Thread(() =>
             {
-                ctx = new WindowsFormsSynchronizationContext();
-                SynchronizationContext.SetSynchronizationContext(ctx);
-                var timer = new System.Windows.Forms.Timer { Interval = 100 };
-                timer.Tick += (s, e) =>
+                try
                 {
-                    foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                    ctx = new WindowsFormsSynchronizationContext();
+                    SynchronizationContext.SetSynchronizationContext(ctx);
+                    var timer = new System.Windows.Forms.Timer { Interval = 100 };
+                    timer.Tick += (s, e) =>
                     {
-                        if (form.GetType().Name == "MessageBoxForm")
+                        foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
                         {
-                            Messages.Add((string)form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form));
-                            form.Close();
+                            if (form.GetType().Name == "MessageBoxForm")
+                            {
+                                Messages.Add((string)form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form));
+                                form.Close();
+                            }
+                            else if (form.Modal && form.GetType() != Interactive)
+                            {
+                                Dialogs.Add(form);
+                                form.Close();
+                            }
                         }
-                        else if (form.Modal && form.GetType() != Interactive)
-                        {
-                            Dialogs.Add(form);
-                            form.Close();
-                        }
-                    }
-                };
-                timer.Start();
-                ready.Set();
-                Application.Run();
+                    };
+                    timer.Start();
+                }
+                catch (Exception e) { failed = e; }
+                finally { ready.Set(); }
+                if (failed == null) Application.Run();
             });
             thread.SetApartmentState(ApartmentState.STA);
             thread.IsBackground = true;
             thread.Start();
-            ready.Wait();
+            // The test host swallows a thread's exception: a UI thread that can't start fails every test at once.
+            if (!ready.Wait(TimeSpan.FromSeconds(60)) || failed != null) throw new InvalidOperationException("the UI thread did not start", failed);
             context = ctx;
         }
 
@@ -90,10 +109,16 @@ namespace DrareZa.Tests
             done.Task.GetAwaiter().GetResult();
         }
 
+        /// <summary>
+        /// Waits until condition holds outside every message box. The timer answers a box from
+        /// inside the box's own message loop, which may run this wait's next step before the loop
+        /// ends; the handler that showed the box goes on only once it has ended.
+        /// </summary>
         public static async Task Until(Func<bool> condition, string what)
         {
-            for (int i = 0; i < 300 && !condition(); i++) await Task.Delay(50);
-            Assert.True(condition(), "waited for: " + what + "; messages: " + string.Join(" / ", Messages));
+            bool Met() => condition() && !new StackTrace().GetFrames().Any(f => f.GetMethod()?.DeclaringType?.Name == "MessageBoxForm");
+            for (int i = 0; i < 300 && !Met(); i++) await Task.Delay(50);
+            Assert.True(Met(), "waited for: " + what + "; messages: " + string.Join(" / ", Messages));
         }
 
         /// <summary>A fresh start: no login, no staged files, no open forms but the host.</summary>
@@ -102,6 +127,7 @@ namespace DrareZa.Tests
             if (Directory.Exists(Global.ZenranorFolder)) Directory.Delete(Global.ZenranorFolder, true);
             Global.AccessToken = null;
             Global.Ua = null;
+            Global.IsLogedIn = false;
             Interactive = null;
             Messages.Clear();
             Dialogs.Clear();
