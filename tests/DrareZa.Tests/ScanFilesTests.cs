@@ -65,8 +65,9 @@ namespace DrareZa.Tests
                 string notes = Path.Combine(Global.OutlookPath(), "notes.txt");
                 File.WriteAllText(notes, "claim notes");
                 await new UploadToAzure().UploadEmailAsync(notes, "1002", "2", "txt", "2", "0", "", "Claim notes", "", "תביעות");
-                File.Move(notes, Path.ChangeExtension(notes, "msg"));
-                await new UploadToAzure().UploadEmailAsync(Path.ChangeExtension(notes, "msg"), "1002", "2", "msg", "2", "0", "", "Claim 88123", "", "תביעות");
+                string mail = Path.ChangeExtension(notes, "msg");
+                File.Move(notes, mail);
+                await new UploadToAzure().UploadEmailAsync(mail, "1002", "2", "msg", "2", "0", "", "Claim 88123", "", "תביעות");
 
                 var scan = new RadScanFiles();
                 scan.Show();
