@@ -1,6 +1,7 @@
 using DrareZa.Model;
 using System;
 using System.IO;
+using System.Net.Http;
 using System.Windows.Forms;
 using Telerik.WinControls.UI;
 
@@ -26,7 +27,7 @@ namespace DrareZa
 
             if (File.Exists(Global.OutlookPath("Settings", "Settings.ini")))
             {
-                string settings = File.ReadAllText(Global.OutlookPath("Settings", "Settings.ini"));
+                string settings = Helper.Unprotect(File.ReadAllText(Global.OutlookPath("Settings", "Settings.ini")));
                 if (settings != null)
                 {
                     string[] slt = settings.Split('|');
@@ -67,7 +68,16 @@ namespace DrareZa
             string pathFldr = Global.OutlookPath("Settings");
             string pathAttch = Global.OutlookPath("Attachments");
             ServiceAuth serviceAuth = new ServiceAuth();
-            Token strToken = await serviceAuth.GetZenranorTokenAsync(usr, pwd);
+            Token strToken;
+            try
+            {
+                strToken = await serviceAuth.GetZenranorTokenAsync(usr, pwd);
+            }
+            catch (HttpRequestException)
+            {
+                MessageBox.Show("בעיה בגישה לשירות, לנסות שוב מאוחר יותר", "cytetec תוכנה");
+                return;
+            }
             if (strToken.AccessToken == "" || strToken.AccessToken == null)
             {
                 MessageBox.Show("שם משתמש ו/או סיסמה לא נכונים", "cytetec תוכנה");
@@ -100,11 +110,12 @@ namespace DrareZa
             try
             {
                 string pathStr = Global.OutlookPath("Settings", "Settings.ini");
-                string usrCreds = usr + "|" + pwd + "|" + "0" + "|"+ userAccess;
+                string usrCreds = usr + "||0|" + userAccess;
                 if (isRememberPwd)
                 {
                     usrCreds = usr + "|" + pwd + "|" + "1" + "|" + userAccess + "|" + strToken.AccessToken ;
                 }
+                usrCreds = Helper.Protect(usrCreds);
                 if (!File.Exists(pathStr))
                 {
                     using (StreamWriter sw = new StreamWriter(pathStr))
@@ -126,7 +137,6 @@ namespace DrareZa
             catch (Exception)
             {
                 MessageBox.Show("לא ניתן לקבל תוקן", "cytetec תוכנה");
-                throw;
             }
         }
 

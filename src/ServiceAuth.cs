@@ -466,7 +466,7 @@ namespace DrareZa
                 using (HttpContent content = response.Content)
                 {
                     string result = await content.ReadAsStringAsync();
-                    if (result != null)
+                    if (response.IsSuccessStatusCode && result != null)
                     {
                         //Insert to user access in Global
                         Global.Ua = result;                      
@@ -594,7 +594,7 @@ namespace DrareZa
         {
             if (System.IO.File.Exists(Global.OutlookPath("Settings", "Settings.ini")))
             {
-                string userCreds = System.IO.File.ReadAllText(Global.OutlookPath("Settings", "Settings.ini"));
+                string userCreds = Helper.Unprotect(System.IO.File.ReadAllText(Global.OutlookPath("Settings", "Settings.ini")));
 
                 if (userCreds != null)
 
@@ -618,7 +618,16 @@ namespace DrareZa
 
                         ServiceAuth serviceAuth = new ServiceAuth();
 
-                        DrareZa.Model.Token strToken = await serviceAuth.GetZenranorTokenAsync(usr, pwd);
+                        DrareZa.Model.Token strToken;
+                        try
+                        {
+                            strToken = await serviceAuth.GetZenranorTokenAsync(usr, pwd);
+                        }
+                        catch (HttpRequestException)
+                        {
+                            MessageBox.Show("בעיה בגישה לשירות, לנסות שוב מאוחר יותר", "תוכנת ביטוח");
+                            return;
+                        }
 
                         if (strToken.AccessToken == "" || strToken.AccessToken == null)
                         {
@@ -628,6 +637,7 @@ namespace DrareZa
                             var myFormLogin = new RadLogin();
 
                             myFormLogin.Show();
+                            return;
                         }
 
                         try
@@ -673,6 +683,8 @@ namespace DrareZa
 
                             if (isRememberPwd)
                             { usrCreds = usr + "|" + pwd + "|1|" + userAccess + "|" + strToken.AccessToken; }
+
+                            usrCreds = Helper.Protect(usrCreds);
 
                             if (!System.IO.File.Exists(pathStr))
                             {

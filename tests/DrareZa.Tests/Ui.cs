@@ -173,7 +173,7 @@ namespace DrareZa.Tests
             Field<TextBox>(login, "pwdTxt").Text = "Dana2026!";
             Field<CheckBox>(login, "RememberMeChk").Checked = true;
             Field<Button>(login, "LoginUserBtn").PerformClick();
-            await Until(() => File.Exists(Global.OutlookPath("Settings", "Settings.ini")) && File.ReadAllText(Global.OutlookPath("Settings", "Settings.ini")).Split('|').Length == 6, "login");
+            await Until(() => File.Exists(Global.OutlookPath("Settings", "Settings.ini")) && Helper.Unprotect(File.ReadAllText(Global.OutlookPath("Settings", "Settings.ini"))).Split('|').Length == 6, "login");
             login.Close();
             Messages.Clear();
         }
