@@ -124,7 +124,7 @@ namespace DrareZa
 
         private void loadAsociate()
         {
-            if (elmPolRdo.IsChecked) elmPolLoad(true);
+            if (elmPolRdo.IsChecked) elmPolLoad(!AllElmChk.Checked);
             if (lfePolRdo.IsChecked) LifePolLoad();
             if (claimRdo.IsChecked) loadClaims();
             chckBoxFldrs.Checked = false;
@@ -310,10 +310,11 @@ namespace DrareZa
 
         /// <summary>
         /// Choosing the client target disables all three record combos, since no policy or claim is
-        /// needed.
+        /// needed. Each radio's handler acts only for the radio being checked, not the one unchecked.
         /// </summary>
         private void ClientRdo_ToggleStateChanged(object sender, StateChangedEventArgs args)
         {
+            if (!ClientRdo.IsChecked) return;
             radMcLife.Enabled = false;
             radMcClaim.Enabled = false;
             radMcElem.Enabled = false;
@@ -322,17 +323,17 @@ namespace DrareZa
       
         private void elmPolRdo_ToggleStateChanged(object sender, StateChangedEventArgs args)
         {
-            elmPolLoad(true);
+            if (elmPolRdo.IsChecked) elmPolLoad(!AllElmChk.Checked);
         }
 
         private void lfePolRdo_ToggleStateChanged(object sender, StateChangedEventArgs args)
         {
-            LifePolLoad();
+            if (lfePolRdo.IsChecked) LifePolLoad();
         }
 
         private void claimRdo_ToggleStateChanged(object sender, StateChangedEventArgs args)
         {
-            loadClaims();
+            if (claimRdo.IsChecked) loadClaims();
         }
 
 
@@ -479,11 +480,10 @@ namespace DrareZa
                             for (int i = 1; i <= oAttachments.Count; i++)
                             {
                                 Microsoft.Office.Interop.Outlook.Attachment oAttachment = oAttachments[i];
-                                // An attachment is uploaded only when its FileName equals the text
-                                // of the checked item. Every attachment is scanned for each
-                                // checked item, so two attachments with the same name are both
-                                // uploaded.
-                                if (oAttachment.FileName == cl.ToString())
+                                // An attachment is uploaded only when it is the one listed at the
+                                // checked item's place, since the list holds the attachments in
+                                // their order, by DisplayName, which may differ from FileName.
+                                if (radChckDdlAttchmnts.Items.IndexOf(cl) == i - 1)
                                 {
                                     // The extension is the text after the last dot, lower-cased. A
                                     // name with no dot yields the whole name as both the base and
@@ -571,10 +571,9 @@ namespace DrareZa
                                             {
                                                 polnum = polnumberSplt[0];
                                             }
-                                            // Here the folder comes from the folder combo's text
-                                            // rather than the free-text box used in the
-                                            // client-only branch.
-                                            await uploadToAzure.UploadEmailAsync(fileNamePath, clientnum, clientid, extFile, kind, myHatza, polnum, pureAttchName, commentsTxt.Text, cboFldrs.Text);
+                                            // The folder comes from the free-text folder box, as in
+                                            // the client-only branch.
+                                            await uploadToAzure.UploadEmailAsync(fileNamePath, clientnum, clientid, extFile, kind, myHatza, polnum, pureAttchName, commentsTxt.Text, fldrNameTxt.Text);
                                         }
 
                                     }
@@ -961,8 +960,7 @@ namespace DrareZa
 
         private void cboFldrs_SelectedIndexChanged(object sender, EventArgs e)
         {
-            // Picking a folder copies its name into the free-text box, which is what a client-only
-            // save sends.
+            // Picking a folder copies its name into the free-text box, which is what a save sends.
             fldrNameTxt.Text = cboFldrs.Text;
         }
     }

@@ -325,7 +325,7 @@ namespace DrareZa
         private void loadAsociate()
         {
             if (elmPolRdo.IsChecked)
-                elmPolLoad(true);
+                elmPolLoad(!AllElmChk.Checked);
             if (lfePolRdo.IsChecked)
                 LifePolLoad();
             if (claimRdo.IsChecked)
@@ -335,9 +335,11 @@ namespace DrareZa
 
         /// <summary>
         /// Saving to the client alone uses no policy or claim, so all three combos are disabled.
+        /// Each radio's handler acts only for the radio being checked, not the one unchecked.
         /// </summary>
         private void ClientRdo_ToggleStateChanged(object sender, StateChangedEventArgs args)
         {
+            if (!ClientRdo.IsChecked) return;
             radMcLife.Enabled = false;
             radMcClaim.Enabled = false;
             radMcElem.Enabled = false;
@@ -345,17 +347,17 @@ namespace DrareZa
 
         private void elmPolRdo_ToggleStateChanged(object sender, StateChangedEventArgs args)
         {
-            elmPolLoad(true);
+            if (elmPolRdo.IsChecked) elmPolLoad(!AllElmChk.Checked);
         }
 
         private void lfePolRdo_ToggleStateChanged(object sender, StateChangedEventArgs args)
         {
-            LifePolLoad();
+            if (lfePolRdo.IsChecked) LifePolLoad();
         }
 
         private void claimRdo_ToggleStateChanged(object sender, StateChangedEventArgs args)
         {
-            loadClaims();
+            if (claimRdo.IsChecked) loadClaims();
         }
 
         private async void saveEmailToCmd_Click(object sender, EventArgs e)
@@ -407,7 +409,7 @@ namespace DrareZa
 
 
             // Only the first selected item is saved, and only when it is a MailItem; with no
-            // selection or a non-mail item the button stays disabled and no message is shown.
+            // selection or a non-mail item the button comes back and a message says so.
             if (oApp.ActiveExplorer().Selection.Count > 0)
             {
                 // Outlook collections are 1-based, so index 1 is the first selected item.
@@ -435,8 +437,12 @@ namespace DrareZa
                     catch (Exception)
                     {
                         MessageBox.Show("בעיה בשמירה לנתיב " + tempDir);
-                        // This return leaves the save button disabled and the waiting indicator
-                        // running, because they are only reset on the upload paths below.
+                        saveEmailToCmd.BeginInvoke((MethodInvoker)(() => saveEmailToCmd.Enabled = true));
+                        pictureLoad.BeginInvoke((Action)(() =>
+                        {
+                            pictureLoad.Visible = false;
+                            pictureLoad.StopWaiting();
+                        }));
                         return; 
                     }
                     UploadToAzure uploadToAzure = new UploadToAzure();
@@ -449,8 +455,7 @@ namespace DrareZa
                     {
                         try
                         {
-                                // The client-only branch takes the folder from fldrNameTxt; the
-                                // policy and claim branch reads cboFldrs.Text instead.
+                                // Both branches take the folder from fldrNameTxt.
                                 await uploadToAzure.UploadEmailAsync(tempMsgFile, clientnum, clientid, "msg", "2", "0", "", trimSubject, commentsTxt.Text, fldrNameTxt.Text);
                         }
                         catch (Exception ex)
@@ -497,7 +502,7 @@ namespace DrareZa
                         try
                         {
                            
-                                await uploadToAzure.UploadEmailAsync(tempMsgFile, clientnum, clientid, "msg", kind, myHatza, polnum, subject, commentsTxt.Text, cboFldrs.Text);
+                                await uploadToAzure.UploadEmailAsync(tempMsgFile, clientnum, clientid, "msg", kind, myHatza, polnum, subject, commentsTxt.Text, fldrNameTxt.Text);
                         }
                         catch(Exception ex)
                         {
@@ -520,8 +525,16 @@ namespace DrareZa
                         pictureLoad.StopWaiting();  
                     }));
                     MessageBox.Show("הודעת מייל נשמרה", "מערכת דוגמה");
+                    return;
                 }
             }
+            saveEmailToCmd.BeginInvoke((MethodInvoker)(() => saveEmailToCmd.Enabled = true));
+            pictureLoad.BeginInvoke((Action)(() =>
+            {
+                pictureLoad.Visible = false;
+                pictureLoad.StopWaiting();
+            }));
+            MessageBox.Show("לא נבחרה הודעת מייל לשמירה", "מערכת דוגמה");
         }
 
         /// <summary>
@@ -892,8 +905,7 @@ namespace DrareZa
 
         private void cboFldrs_SelectedIndexChanged(object sender, EventArgs e)
         {
-            // Copies the chosen folder into fldrNameTxt, which the client-only save reads as the
-            // folder name.
+            // Copies the chosen folder into fldrNameTxt, which the save reads as the folder name.
             fldrNameTxt.Text = cboFldrs.Text;
         }
     }

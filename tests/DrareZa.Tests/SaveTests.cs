@@ -98,6 +98,12 @@ namespace DrareZa.Tests
                 save.PerformClick();
                 await Ui.Until(() => Ui.Messages.Count == 3, "three refusals");
                 Assert.Equal(new[] { "לא נבחר לקוח לשמירת הודעה", "חסר נושא להודעת מייל", "לא נבחר פוליסה/תביעה לאן לשמור" }, Ui.Messages);
+
+                F<RadRadioButton>(form, "ClientRdo").IsChecked = true;
+                Ui.SelectMail("no mail");
+                save.PerformClick();
+                await Ui.Until(() => Ui.Messages.Count == 4 && save.Enabled, "no mail to save");
+                Assert.Equal("לא נבחרה הודעת מייל לשמירה", Ui.Messages[3]);
                 form.Close();
             });
         }
@@ -108,6 +114,7 @@ namespace DrareZa.Tests
             Ui.Run(async () =>
             {
                 var form = await OpenSaveEmail("Just a question");
+                var known = (await new ServiceAuth().GetImgFilesAsync("1")).Select(d => d.ID).ToList();
                 await PickClient(form, "דני כהן", "דני");
                 F<RadRadioButton>(form, "elmPolRdo").IsChecked = true;
                 await Ui.Until(() => F<RadMultiColumnComboBox>(form, "radMcElem").EditorControl.Rows.Count == 1, "the active policy");
@@ -117,6 +124,7 @@ namespace DrareZa.Tests
                 F<RadRadioButton>(form, "lfePolRdo").IsChecked = true;
                 await Pick(F<RadMultiColumnComboBox>(form, "radMcLife"), 0);
                 await Ui.Until(() => F<TextBox>(form, "PolClaimId_Selected").Text == "L1", "the life policy id");
+                F<TextBox>(form, "fldrNameTxt").Text = "פנסיה";
                 F<Button>(form, "saveEmailToCmd").PerformClick();
                 await Ui.Until(() => Ui.Messages.Count == 1, "the first save");
 
@@ -130,8 +138,8 @@ namespace DrareZa.Tests
                 await Ui.Until(() => Ui.Messages.Count == 2, "the second save");
                 Assert.All(Ui.Messages, m => Assert.Equal("הודעת מייל נשמרה", m));
 
-                var docs = (await new ServiceAuth().GetImgFilesAsync("1")).Where(d => d.DocName == "Just a question.msg").ToList();
-                Assert.Contains(docs, d => d.Kind == 1);
+                var docs = (await new ServiceAuth().GetImgFilesAsync("1")).Where(d => d.DocName == "Just a question.msg" && !known.Contains(d.ID)).ToList();
+                Assert.Contains(docs, d => d.Kind == 1 && d.FolderName == "פנסיה");
                 Assert.Contains(docs, d => d.Kind == 2 && d.FolderName == "רכב");
                 form.Close();
             });
@@ -196,8 +204,15 @@ namespace DrareZa.Tests
                 await Ui.Until(() => Ui.Messages.Count == 1, "nothing ticked");
                 Assert.Equal("לא נבחרו קבצים לשמירה", Ui.Messages[0]);
 
+                F<RadRadioButton>(form, "elmPolRdo").IsChecked = true;
+                F<RadCheckBox>(form, "AllElmChk").IsChecked = true;
+                await PickClient(form, "דני כהן", "דני");
+                await Ui.Until(() => F<RadMultiColumnComboBox>(form, "radMcElem").EditorControl.Rows.Count == 2, "active and expired policies of the client clicked");
+                await PickClient(form, "רות לוי", "רות");
+
                 list.Controls.OfType<CheckedListBox>().Single().SetItemChecked(1, true);
                 F<RadRadioButton>(form, "claimRdo").IsChecked = true;
+                F<TextBox>(form, "fldrNameTxt").Text = "תביעות";
                 await Pick(F<RadMultiColumnComboBox>(form, "radMcClaim"), 0);
                 await Ui.Until(() => F<TextBox>(form, "PolClaimId_Selected").Text == "C1", "the claim id");
                 F<Button>(form, "saveEmailToCmd").PerformClick();
@@ -206,8 +221,36 @@ namespace DrareZa.Tests
 
                 var doc = await Document("2", "car.txt");
                 Assert.Equal(3, doc.Kind);
+                Assert.Equal("תביעות", doc.FolderName);
                 Assert.Equal("car 12-345-67", Blob(doc).DownloadText());
                 Assert.Null(await Document("2", "quote.txt"));
+                form.Close();
+            });
+        }
+
+        [Fact]
+        public void Save_attachments_files_an_attached_mail_and_only_the_ticked_one_of_two_same_named_files()
+        {
+            Ui.Run(async () =>
+            {
+                Ui.Reset();
+                await Ui.Login();
+                Ui.SelectMail("Claim papers");
+                var form = new RadSaveAttachment();
+                form.Show();
+                var list = F<RadCheckedDropDownList>(form, "radChckDdlAttchmnts");
+                Assert.Equal(new[] { "photo.txt", "photo.txt", "Garage invoice" }, list.Items.Select(i => i.Text));
+                await PickClient(form, "רות לוי", "רות");
+                var known = (await new ServiceAuth().GetImgFilesAsync("2")).Select(d => d.ID).ToList();
+                list.Controls.OfType<CheckedListBox>().Single().SetItemChecked(1, true);
+                list.Controls.OfType<CheckedListBox>().Single().SetItemChecked(2, true);
+                F<Button>(form, "saveEmailToCmd").PerformClick();
+                await Ui.Until(() => Ui.Messages.Count == 1, "the save message");
+
+                var docs = (await new ServiceAuth().GetImgFilesAsync("2")).Where(d => !known.Contains(d.ID)).OrderBy(d => d.DocName).ToList();
+                Assert.Equal(new[] { "Garage invoice.msg", "photo.txt" }, docs.Select(d => d.DocName));
+                Assert.Contains("Towing 650 NIS", Blob(docs[0]).DownloadText());
+                Assert.Equal("back", Blob(docs[1]).DownloadText());
                 form.Close();
             });
         }

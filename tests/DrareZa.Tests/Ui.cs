@@ -184,6 +184,13 @@ namespace DrareZa.Tests
             foreach (var f in Directory.GetFiles(MailFolder)) File.Delete(f);
             Mail("1.eml", "dani.cohen@example.com", "Policy renewal: 2026!!", ("quote.txt", "renewal quote 2026"), ("car.txt", "car 12-345-67"));
             Mail("2.eml", "moshe@example.com", "Just a question");
+            var papers = new BodyBuilder { TextBody = "Photos and the garage's invoice" };
+            papers.Attachments.Add("photo.txt", System.Text.Encoding.UTF8.GetBytes("front"));
+            papers.Attachments.Add("photo.txt", System.Text.Encoding.UTF8.GetBytes("back"));
+            papers.Attachments.Add(new MessagePart { ContentDisposition = new ContentDisposition(ContentDisposition.Attachment), Message = new MimeMessage { Subject = "Garage invoice", Body = new TextPart("plain") { Text = "Towing 650 NIS" } } });
+            var claim = new MimeMessage { Subject = "Claim papers", Body = papers.ToMessageBody() };
+            claim.From.Add(MailboxAddress.Parse("ruth.levi@example.com"));
+            claim.WriteTo(Path.Combine(MailFolder, "3.eml"));
             File.WriteAllText(Path.Combine(MailFolder, "accounts.txt"), "Agency office|office@agency.example\n");
         }
 

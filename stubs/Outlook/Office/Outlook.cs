@@ -160,7 +160,7 @@ namespace Microsoft.Office.Interop.Outlook
         public Attachments Attachments { get; } = new Attachments();
         public Actions Actions { get; }
 
-        /// <summary>Reads a mail from an .eml file; each attachment is named by its file name.</summary>
+        /// <summary>Reads a mail from an .eml file; each attachment is named by its file name, an attached mail by its subject.</summary>
         public static MailItem Load(string path)
         {
             var message = MimeMessage.Load(path);
@@ -171,12 +171,15 @@ namespace Microsoft.Office.Interop.Outlook
                 Subject = message.Subject ?? "", To = names(message.To), CC = names(message.Cc),
                 Body = message.TextBody ?? "", SenderName = sender?.Name ?? "", SenderEmailAddress = sender?.Address ?? ""
             };
-            foreach (var part in message.Attachments.OfType<MimePart>())
+            foreach (var part in message.Attachments)
             {
                 using (var stream = new MemoryStream())
                 {
-                    part.Content.DecodeTo(stream);
-                    item.Attachments.Add(new Attachment { Content = stream.ToArray(), FileName = part.FileName, DisplayName = part.FileName });
+                    // An attached mail is shown by its subject and saved as subject.msg, as Outlook does.
+                    var mail = (part as MessagePart)?.Message;
+                    if (mail != null) mail.WriteTo(stream); else ((MimePart)part).Content.DecodeTo(stream);
+                    string name = mail == null ? ((MimePart)part).FileName : mail.Subject;
+                    item.Attachments.Add(new Attachment { Content = stream.ToArray(), FileName = mail == null ? name : name + ".msg", DisplayName = name });
                 }
             }
             return item;
