@@ -34,10 +34,9 @@ namespace DrareZa
             this.radImgView.AllowAddNewRow = false;
 
             /* Delete existing attachments in folder */ 
-            DirectoryInfo di1 = new DirectoryInfo(Global.OutlookPath("Attachments"));
+            DirectoryInfo di1 = Directory.CreateDirectory(Global.OutlookPath("Attachments"));
             // Empties the Attachments folder each time the window opens, so only files chosen in
-            // this session are present. GetFiles throws if the folder does not exist yet. It is
-            // created only when attaching.
+            // this session are present. The folder is created first when it does not exist yet.
             foreach (FileInfo file in di1.GetFiles())
             file.Delete();
                         
@@ -115,8 +114,8 @@ namespace DrareZa
 
         private async void dataGridClients_Click(object sender, EventArgs e)
         {
-            // The ID and display name are taken only when a row is selected. The lookups below
-            // still read CurrentRow.
+            // The ID and display name are taken only when a row is selected. With no current row
+            // (an empty grid) there is nothing to look up.
             if(dataGridClients.SelectedRows.Count>0)
             { 
                 clientIdTxt.Text = dataGridClients.CurrentRow.Cells[0].Value.ToString();
@@ -130,6 +129,7 @@ namespace DrareZa
                 }
 
             }
+            if (dataGridClients.CurrentRow == null) return;
             int id = Convert.ToInt32(dataGridClients.CurrentRow.Cells[0].Value);
             int clientNum = Convert.ToInt32(dataGridClients.CurrentRow.Cells[1].Value);
             string fullName = dataGridClients.CurrentCell.Text.ToString();
@@ -277,15 +277,16 @@ namespace DrareZa
                     // ':', '/' and the two-character sequence backslash-quote, then appends the
                     // extension once. For example, DocName "a:b/c.pdf" with Ext "pdf" gives
                     // "abc.pdf". Other characters that are invalid in paths are not removed here,
-                    // so GetPathInFolder or OpenWrite can still throw.
+                    // so GetPathInFolder or File.Create can still throw.
                     string fullFilename = filename.Replace("." + fileext, "").Replace(":", "").Replace("/", "").Replace("\\\"", "") + "." + fileext;
 
-                    // A failed download is reported per file and the loop goes on to the next
-                    // selected row.
+                    // A failed download is reported per file, its partial file removed and not
+                    // counted, and the loop goes on to the next selected row.
+                    string attachmentPath = null;
                     try
                     {
-                        string attachmentPath = GetPathInFolder(Global.OutlookPath("Attachments"), fullFilename);
-                        using (var fileStream = System.IO.File.OpenWrite(attachmentPath))
+                        attachmentPath = GetPathInFolder(Global.OutlookPath("Attachments"), fullFilename);
+                        using (var fileStream = System.IO.File.Create(attachmentPath))
                         {
                             blockBlob.DownloadToStream(fileStream);
                         }
@@ -294,6 +295,8 @@ namespace DrareZa
                     {
                         var excep = ex.Message + " " + ex.InnerException;
                         MessageBox.Show("קובץ לא קיים או חסר", "אלוני תוכנה");
+                        if (attachmentPath != null) File.Delete(attachmentPath);
+                        continue;
                     }
 
                     filesToAttach.Add(Global.OutlookPath("Attachments", fullFilename));
@@ -302,7 +305,7 @@ namespace DrareZa
                 }
 
             }
-            // cnt counts selected rows, not successful downloads.
+            // cnt counts the files downloaded.
             if (cnt == 0)
             {
                 MessageBox.Show("לא נבחרו קבצים לצירוף", "אלוני תוכנה");
@@ -317,7 +320,7 @@ namespace DrareZa
             }
             else
             {
-                    // The window closes once at least one row was selected. The downloaded files
+                    // The window closes once at least one file was downloaded. The downloaded files
                     // stay in the Attachments folder.
                     this.Close();
 
@@ -334,6 +337,7 @@ namespace DrareZa
 
         private void radImgView_DoubleClick(object sender, EventArgs e)
         {
+            if (radImgView.CurrentRow == null) return;
             radWaitingBar1.BeginInvoke(new Action(() =>
             {
                 radWaitingBar1.Visible = true;
@@ -372,7 +376,7 @@ namespace DrareZa
                 try
                 {
                     string downloadPath = GetPathInFolder(Global.OutlookPath("Downloads"), fullFilename);
-                    using (var fileStream = System.IO.File.OpenWrite(downloadPath))
+                    using (var fileStream = System.IO.File.Create(downloadPath))
                     {
                         blockBlob.DownloadToStream(fileStream);
                     }

@@ -303,13 +303,13 @@ namespace DrareZa
 
                             if (Marshal.IsComObject(newItem)) Marshal.ReleaseComObject(newItem);
                         }
-                        // This cleanup is outside the MailItem check. When the first selected item
-                        // is not a mail item, the staged files are deleted without being attached
-                        // anywhere. When nothing is selected, they are kept.
+                        // The staged files are deleted only once a mail item has carried them; when
+                        // the first selected item is not a mail item, or nothing is selected, they are kept.
                         DirectoryInfo directory1 = new DirectoryInfo(Global.OutlookPath("Attachments"));
 
-                        foreach (FileInfo f in directory1.GetFiles())
-                            f.Delete();
+                        if (selObject is Microsoft.Office.Interop.Outlook.MailItem)
+                            foreach (FileInfo f in directory1.GetFiles())
+                                f.Delete();
                     }
                 }
                 catch (System.Exception ex)
@@ -394,8 +394,9 @@ namespace DrareZa
                         }
                         DirectoryInfo directory1 = new DirectoryInfo(Global.OutlookPath("Attachments"));
 
-                        foreach (FileInfo f in directory1.GetFiles())
-                            f.Delete();
+                        if (selObject is Microsoft.Office.Interop.Outlook.MailItem)
+                            foreach (FileInfo f in directory1.GetFiles())
+                                f.Delete();
                     }
                 }
                 catch (System.Exception ex)
@@ -472,8 +473,9 @@ namespace DrareZa
                         }
                         DirectoryInfo directory1 = new DirectoryInfo(Global.OutlookPath("Attachments"));
 
-                        foreach (FileInfo f in directory1.GetFiles())
-                            f.Delete();
+                        if (selObject is Microsoft.Office.Interop.Outlook.MailItem)
+                            foreach (FileInfo f in directory1.GetFiles())
+                                f.Delete();
                     }
                 }
                 catch (System.Exception ex)

@@ -65,17 +65,26 @@ namespace DrareZa.Tests
                 string notes = Path.Combine(Global.OutlookPath(), "notes.txt");
                 File.WriteAllText(notes, "claim notes");
                 await new UploadToAzure().UploadEmailAsync(notes, "1002", "2", "txt", "2", "0", "", "Claim notes", "", "תביעות");
+                foreach (string list in new[] { "short", "a longer photo list" })
+                {
+                    File.WriteAllText(notes, list);
+                    await new UploadToAzure().UploadEmailAsync(notes, "1002", "2", "txt", "2", "0", "", "Photo list", "", "תביעות");
+                }
                 string mail = Path.ChangeExtension(notes, "msg");
                 File.Move(notes, mail);
                 await new UploadToAzure().UploadEmailAsync(mail, "1002", "2", "msg", "2", "0", "", "Claim 88123", "", "תביעות");
 
-                var scan = new RadScanFiles();
-                scan.Show();
+                Directory.Delete(Global.OutlookPath("Attachments"));
+                Ui.Interactive = typeof(RadScanFiles);
+                System.Threading.SynchronizationContext.Current.Post(_ => Ui.Ribbon("טען קבצים משחף"), null);
+                await Ui.Until(() => Application.OpenForms.OfType<RadScanFiles>().Any(), "the load form");
+                var scan = Application.OpenForms.OfType<RadScanFiles>().Single();
+                var docs = F<RadGridView>(scan, "radImgView");
+                Ui.Invoke(docs, "OnDoubleClick", System.EventArgs.Empty);
                 F<RadDropDownList>(scan, "searchByDrpdn").SelectedIndex = 2;
                 F<TextBox>(scan, "clientSearchTxt").Text = "98-765-43";
                 F<Button>(scan, "radSearchBttn").PerformClick();
                 await PickClient(scan, "רות לוי");
-                var docs = F<RadGridView>(scan, "radImgView");
                 await Ui.Until(() => Row(docs, "Claim 88123.msg") >= 0, "the filed mail listed");
 
                 Ui.ClickCell(docs, Row(docs, "Claim notes.txt"), "DocName", true);
@@ -94,7 +103,13 @@ namespace DrareZa.Tests
                 Ui.ClickCell(docs, Row(docs, "Claim notes.txt"), "DocName", true);
                 await Ui.Until(() => Ui.Messages.Count == 3, "the missing file");
                 Assert.StartsWith("קובץ לא קיים או חסר", Ui.Messages[2]);
-                scan.Close();
+
+                // Two documents of one name: the shorter one, written last, is staged whole.
+                for (int r = 0; r < docs.Rows.Count; r++)
+                    if ((string)docs.Rows[r].Cells["DocName"].Value == "Photo list.txt") docs.Controls.OfType<DataGridView>().Single().Rows[r].Cells[0].Value = true;
+                F<Button>(scan, "AttachSelectedFiles").PerformClick();
+                await Ui.Until(() => !scan.Visible, "the load form closed");
+                Assert.Equal("short", File.ReadAllText(Global.OutlookPath("Attachments", "Photo list.txt")));
             });
         }
     }
