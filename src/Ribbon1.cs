@@ -303,8 +303,9 @@ namespace DrareZa
 
                             if (Marshal.IsComObject(newItem)) Marshal.ReleaseComObject(newItem);
                         }
-                        // The staged files are deleted only once a mail item has carried them; when
-                        // the first selected item is not a mail item, or nothing is selected, they are kept.
+                        // The staged files are deleted only once a mail item has carried them. When
+                        // the first selected item is not a mail item, or nothing is selected, they
+                        // are kept.
                         DirectoryInfo directory1 = new DirectoryInfo(Global.OutlookPath("Attachments"));
 
                         if (selObject is Microsoft.Office.Interop.Outlook.MailItem)
