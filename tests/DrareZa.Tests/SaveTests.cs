@@ -23,13 +23,13 @@ namespace DrareZa.Tests
         internal static async Task<ImgFiles> Document(string clientId, string docName) =>
             (await new ServiceAuth().GetImgFilesAsync(clientId)).FirstOrDefault(d => d.DocName == docName);
 
-        /// <summary>A fresh login, then the save form on the mail with this subject.</summary>
-        internal static async Task<RadSaveEmail> OpenSaveEmail(string subject)
+        /// <summary>A fresh login, then a save form on the mail with this subject.</summary>
+        internal static async Task<T> OpenOnMail<T>(string subject) where T : Form, new()
         {
             Ui.Reset();
             await Ui.Login();
             Ui.SelectMail(subject);
-            var form = new RadSaveEmail();
+            var form = new T();
             form.Show();
             return form;
         }
@@ -54,7 +54,7 @@ namespace DrareZa.Tests
         {
             Ui.Run(async () =>
             {
-                var form = await OpenSaveEmail("Policy renewal: 2026!!");
+                var form = await OpenOnMail<RadSaveEmail>("Policy renewal: 2026!!");
                 Assert.Equal("Policy renewal: 2026!!", F<TextBox>(form, "subjectTxt").Text);
                 Assert.Equal("office@agency.example", F<TextBox>(form, "radToTxt").Text);
                 F<RadDropDownList>(form, "searchByDrpdn").SelectedIndex = 3;
@@ -82,7 +82,7 @@ namespace DrareZa.Tests
         {
             Ui.Run(async () =>
             {
-                var form = await OpenSaveEmail("Policy renewal: 2026!!");
+                var form = await OpenOnMail<RadSaveEmail>("Policy renewal: 2026!!");
                 var save = F<Button>(form, "saveEmailToCmd");
                 save.PerformClick();
                 await PickClient(form, "דני כהן", "דני");
@@ -113,7 +113,7 @@ namespace DrareZa.Tests
         {
             Ui.Run(async () =>
             {
-                var form = await OpenSaveEmail("Just a question");
+                var form = await OpenOnMail<RadSaveEmail>("Just a question");
                 var known = (await new ServiceAuth().GetImgFilesAsync("1")).Select(d => d.ID).ToList();
                 await PickClient(form, "דני כהן", "דני");
                 F<RadRadioButton>(form, "elmPolRdo").IsChecked = true;
@@ -233,17 +233,14 @@ namespace DrareZa.Tests
         {
             Ui.Run(async () =>
             {
-                Ui.Reset();
-                await Ui.Login();
-                Ui.SelectMail("Claim papers");
-                var form = new RadSaveAttachment();
-                form.Show();
+                var form = await OpenOnMail<RadSaveAttachment>("Claim papers");
                 var list = F<RadCheckedDropDownList>(form, "radChckDdlAttchmnts");
                 Assert.Equal(new[] { "photo.txt", "photo.txt", "Garage invoice" }, list.Items.Select(i => i.Text));
                 await PickClient(form, "רות לוי", "רות");
                 var known = (await new ServiceAuth().GetImgFilesAsync("2")).Select(d => d.ID).ToList();
-                list.Controls.OfType<CheckedListBox>().Single().SetItemChecked(1, true);
-                list.Controls.OfType<CheckedListBox>().Single().SetItemChecked(2, true);
+                var box = list.Controls.OfType<CheckedListBox>().Single();
+                box.SetItemChecked(1, true);
+                box.SetItemChecked(2, true);
                 F<Button>(form, "saveEmailToCmd").PerformClick();
                 await Ui.Until(() => Ui.Messages.Count == 1, "the save message");
 

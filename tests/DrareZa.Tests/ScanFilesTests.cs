@@ -15,22 +15,28 @@ namespace DrareZa.Tests
     {
         private static int Row(RadGridView grid, string docName) => grid.Rows.FindIndex(r => (string)r.Cells["DocName"].Value == docName);
 
+        /// <summary>Opens the load form from the ribbon as the modal window it is, for the test to work in.</summary>
+        private static async Task<RadScanFiles> OpenFromRibbon()
+        {
+            Ui.Interactive = typeof(RadScanFiles);
+            System.Threading.SynchronizationContext.Current.Post(_ => Ui.Ribbon("טען קבצים משחף"), null);
+            await Ui.Until(() => Application.OpenForms.OfType<RadScanFiles>().Any(), "the load form");
+            return Application.OpenForms.OfType<RadScanFiles>().Single();
+        }
+
         [Fact]
         public void A_saved_mail_is_found_filtered_attached_and_carried_by_Compose()
         {
             Ui.Run(async () =>
             {
-                var save = await OpenSaveEmail("Just a question");
+                var save = await OpenOnMail<RadSaveEmail>("Just a question");
                 await PickClient(save, "משה ישראלי", "משה");
                 F<TextBox>(save, "fldrNameTxt").Text = "הצעות";
                 F<Button>(save, "saveEmailToCmd").PerformClick();
                 await Ui.Until(() => Ui.Messages.Contains("הודעת מייל נשמרה"), "the saved mail");
                 save.Close();
 
-                Ui.Interactive = typeof(RadScanFiles);
-                System.Threading.SynchronizationContext.Current.Post(_ => Ui.Ribbon("טען קבצים משחף"), null);
-                await Ui.Until(() => Application.OpenForms.OfType<RadScanFiles>().Any(), "the load form");
-                var scan = Application.OpenForms.OfType<RadScanFiles>().Single();
+                var scan = await OpenFromRibbon();
                 await PickClient(scan, "משה ישראלי", "משה");
                 var docs = F<RadGridView>(scan, "radImgView");
                 await Ui.Until(() => Row(docs, "Just a question.msg") >= 0, "the saved mail listed");
@@ -75,10 +81,7 @@ namespace DrareZa.Tests
                 await new UploadToAzure().UploadEmailAsync(mail, "1002", "2", "msg", "2", "0", "", "Claim 88123", "", "תביעות");
 
                 Directory.Delete(Global.OutlookPath("Attachments"));
-                Ui.Interactive = typeof(RadScanFiles);
-                System.Threading.SynchronizationContext.Current.Post(_ => Ui.Ribbon("טען קבצים משחף"), null);
-                await Ui.Until(() => Application.OpenForms.OfType<RadScanFiles>().Any(), "the load form");
-                var scan = Application.OpenForms.OfType<RadScanFiles>().Single();
+                var scan = await OpenFromRibbon();
                 var docs = F<RadGridView>(scan, "radImgView");
                 Ui.Invoke(docs, "OnDoubleClick", System.EventArgs.Empty);
                 F<RadDropDownList>(scan, "searchByDrpdn").SelectedIndex = 2;
