@@ -61,10 +61,10 @@ namespace DrareZa
                     List<ClientDetails> clntJson = await serviceAuth.GetZenranorClientsAsync(valName, clientContact);
 
                     // After the await, grid updates are posted through BeginInvoke. An empty
-                    // result leaves the previous list in the grid.
+                    // result, or one for a text the user has since changed, leaves the grid as is.
                     this.dataGridClients.BeginInvoke(new Action(() =>
                     {
-                        if (clntJson.Count > 0)
+                        if (clntJson.Count > 0 && valName == clientSearchTxt.Text)
                         {
                             this.dataGridClients.DataSource = clntJson;
                             this.dataGridClients.Columns["Id"].IsVisible = false;
@@ -677,11 +677,12 @@ namespace DrareZa
         }
 
         /// <summary>
-        /// Ticking "all" reloads elementary policies with activePol false; unticking reloads them
-        /// with true.
+        /// While the elementary radio is checked, ticking "all" reloads elementary policies with
+        /// activePol false; unticking reloads them with true.
         /// </summary>
         private void AllElmChk_ToggleStateChanged(object sender, StateChangedEventArgs args)
         {
+            if (!elmPolRdo.IsChecked) return;
             if (AllElmChk.Checked) elmPolLoad(false);
             else elmPolLoad(true);
         

@@ -61,9 +61,9 @@ namespace DrareZa
                     
                     dataGridClients.BeginInvoke((Action)(() =>
                     {
-                        // When nothing is found the grid keeps its previous results rather than
-                        // being cleared.
-                        if (clntJson.Count > 0)
+                        // When nothing is found, or the text has changed since, the grid keeps its
+                        // previous results rather than being cleared.
+                        if (clntJson.Count > 0 && valName == clientSearchTxt.Text)
                         {
                             dataGridClients.DataSource = clntJson; // RadGridView  
                             // Id and ClientNum stay as columns 0 and 1 but are hidden; the grid
@@ -472,6 +472,7 @@ namespace DrareZa
                                 }));
                                 return;
                             }
+                            finally { System.IO.File.Delete(tempMsgFile); }
                     }
                     else
                     {
@@ -516,6 +517,7 @@ namespace DrareZa
 
                             return;
                         }
+                        finally { System.IO.File.Delete(tempMsgFile); }
                         
                     }
                     saveEmailToCmd.BeginInvoke((MethodInvoker)(() => saveEmailToCmd.Enabled = true));
@@ -624,6 +626,7 @@ namespace DrareZa
 
         private void AllElmChk_ToggleStateChanged(object sender, StateChangedEventArgs args)
         {
+            if (!elmPolRdo.IsChecked) return;
             if (AllElmChk.Checked) elmPolLoad(false);
             else elmPolLoad(true);
         }

@@ -96,8 +96,9 @@ namespace DrareZa
 
                     dataGridClients.BeginInvoke(new Action(() =>
                     {
-                        // An empty result leaves the previous client list on screen.
-                        if (clntJson.Count > 0)
+                        // An empty result, or one for an older text, leaves the previous client
+                        // list on screen.
+                        if (clntJson.Count > 0 && valName == clientSearchTxt.Text)
                         {
                             dataGridClients.DataSource = clntJson;
 
@@ -211,15 +212,15 @@ namespace DrareZa
                     var listFilesNote = src.Where(doc => !string.IsNullOrEmpty(doc.Note) && doc.Note.Contains(strTxt)).ToList();
                     var listFilesFolder = src.Where(doc => !string.IsNullOrEmpty(doc.FolderName) && doc.FolderName.Contains(strTxt)).ToList();
 
-                    // The three match lists are appended one after another, so a document matching
-                    // in more than one field appears once per field.
+                    // The three match lists are appended one after another, and a document matching
+                    // in more than one field is listed once.
                     listAllFiles.AddRange(listFilesDocName);
                     listAllFiles.AddRange(listFilesNote);
                     listAllFiles.AddRange(listFilesFolder);
 
                     radImgView.BeginInvoke(new Action(() =>
                     {
-                        radImgView.DataSource = listAllFiles;
+                        radImgView.DataSource = listAllFiles.Distinct().ToList();
                     }));
                 }
                 else

@@ -186,6 +186,7 @@ namespace DrareZa
                 // above, and GetFiles throws when the directory is missing. This handler has no
                 // catch around that call.
                 FileInfo[] files = directory.GetFiles();
+                var attached = new System.Collections.Generic.List<string>();
                 // The count comes from a second directory listing, while the loop uses the files
                 // array. A file added between the two listings is counted but not attached.
                 int fileCount = new DirectoryInfo(p).GetFiles().Length;
@@ -193,8 +194,8 @@ namespace DrareZa
                 try
                 {
                     // If one Add throws, files attached before it stay on the message and the rest
-                    // are skipped. The message is still displayed and the folder is still emptied
-                    // afterwards.
+                    // are skipped. The message is still displayed, and afterwards only the attached
+                    // files are removed from the folder.
                     if (fileCount > 0)
                     {
                         foreach (FileInfo file in files)
@@ -202,6 +203,7 @@ namespace DrareZa
                             // Type.Missing leaves position and display name to Outlook.
                             oMsg.Attachments.Add(file.FullName,
                                     Microsoft.Office.Interop.Outlook.OlAttachmentType.olByValue, Type.Missing, Type.Missing);
+                            attached.Add(file.FullName);
                         }
                     }
                 
@@ -218,7 +220,7 @@ namespace DrareZa
 
                 DirectoryInfo directory1 = new DirectoryInfo(Global.OutlookPath("Attachments"));
 
-                foreach (FileInfo f in directory1.GetFiles())
+                foreach (FileInfo f in directory1.GetFiles().Where(x => attached.Contains(x.FullName)))
                     f.Delete();
 
             }
@@ -240,6 +242,7 @@ namespace DrareZa
                         // The user could select a folder instead
                         // of a message so check it.
                         Object selObject = olApplication.ActiveExplorer().Selection[1];
+                        var attached = new System.Collections.Generic.List<string>();
                         if (selObject is Microsoft.Office.Interop.Outlook.MailItem)
                         {
                             MailItem item = selObject as MailItem;
@@ -248,20 +251,17 @@ namespace DrareZa
                             // Actions are looked up by their display name. A null result sends the
                             // user to RadOfficeInstall instead of building the reply.
                             Microsoft.Office.Interop.Outlook.Action replyAction = actions["Reply"];
+                            if (Marshal.IsComObject(actions)) Marshal.ReleaseComObject(actions);
 
 
                             if (replyAction == null)
                             {
                                 RadOfficeInstall install = new RadOfficeInstall();
                                 install.ShowDialog();
-                                // Returning here skips releasing actions and clearing the staging
-                                // folder, so the staged files stay for the next attempt.
+                                // Returning here skips clearing the staging folder, so the staged
+                                // files stay for the next attempt.
                                 return;
                             }
-
-                            // Actions is released only after the null check, so the early return
-                            // above leaves it unreleased.
-                            if (Marshal.IsComObject(actions)) Marshal.ReleaseComObject(actions);
 
                             // The reply, reply-all or forward carries the original message text.
                             replyAction.ReplyStyle = Microsoft.Office.Interop.Outlook.OlActionReplyStyle.olIncludeOriginalText;
@@ -287,6 +287,7 @@ namespace DrareZa
                                     {
                                         newItem.Attachments.Add(file.FullName,
                                                 Microsoft.Office.Interop.Outlook.OlAttachmentType.olByValue, Type.Missing, Type.Missing);
+                                        attached.Add(file.FullName);
                                     }
                                 }                                
                             }
@@ -309,7 +310,7 @@ namespace DrareZa
                         DirectoryInfo directory1 = new DirectoryInfo(Global.OutlookPath("Attachments"));
 
                         if (selObject is Microsoft.Office.Interop.Outlook.MailItem)
-                            foreach (FileInfo f in directory1.GetFiles())
+                            foreach (FileInfo f in directory1.GetFiles().Where(x => attached.Contains(x.FullName)))
                                 f.Delete();
                     }
                 }
@@ -339,12 +340,14 @@ namespace DrareZa
                         // The user could select a folder instead
                         // of a message so check it.
                         Object selObject = olApplication.ActiveExplorer().Selection[1];
+                        var attached = new System.Collections.Generic.List<string>();
                         if (selObject is Microsoft.Office.Interop.Outlook.MailItem)
                         {
                             MailItem item = selObject as MailItem;
 
                             Actions actions = item.Actions;
                             Microsoft.Office.Interop.Outlook.Action replyAction = actions["Reply to All"];
+                            if (Marshal.IsComObject(actions)) Marshal.ReleaseComObject(actions);
 
                             if (replyAction == null)
                             {
@@ -352,8 +355,6 @@ namespace DrareZa
                                 install.ShowDialog();
                                 return;
                             }
-
-                            if (Marshal.IsComObject(actions)) Marshal.ReleaseComObject(actions);
 
                             replyAction.ReplyStyle = Microsoft.Office.Interop.Outlook.OlActionReplyStyle.olIncludeOriginalText;
 
@@ -378,6 +379,7 @@ namespace DrareZa
                                     {
                                         newItem.Attachments.Add(file.FullName,
                                                 Microsoft.Office.Interop.Outlook.OlAttachmentType.olByValue, Type.Missing, Type.Missing);
+                                        attached.Add(file.FullName);
                                     }
                                 }
                               
@@ -396,7 +398,7 @@ namespace DrareZa
                         DirectoryInfo directory1 = new DirectoryInfo(Global.OutlookPath("Attachments"));
 
                         if (selObject is Microsoft.Office.Interop.Outlook.MailItem)
-                            foreach (FileInfo f in directory1.GetFiles())
+                            foreach (FileInfo f in directory1.GetFiles().Where(x => attached.Contains(x.FullName)))
                                 f.Delete();
                     }
                 }
@@ -423,12 +425,14 @@ namespace DrareZa
                         // The user could select a folder instead
                         // of a message so check it.
                         Object selObject = olApplication.ActiveExplorer().Selection[1];
+                        var attached = new System.Collections.Generic.List<string>();
                         if (selObject is Microsoft.Office.Interop.Outlook.MailItem)
                         {
                             MailItem item = selObject as MailItem;
 
                             Actions actions = item.Actions;
                             Microsoft.Office.Interop.Outlook.Action replyAction = actions["Forward"];
+                            if (Marshal.IsComObject(actions)) Marshal.ReleaseComObject(actions);
 
                             if (replyAction == null)
                             {
@@ -436,8 +440,6 @@ namespace DrareZa
                                 install.ShowDialog();
                                 return;
                             }
-
-                            if (Marshal.IsComObject(actions)) Marshal.ReleaseComObject(actions);
 
                             replyAction.ReplyStyle = Microsoft.Office.Interop.Outlook.OlActionReplyStyle.olIncludeOriginalText;
 
@@ -460,6 +462,7 @@ namespace DrareZa
                                     {
                                         newItem.Attachments.Add(file.FullName,
                                                 Microsoft.Office.Interop.Outlook.OlAttachmentType.olByValue, Type.Missing, Type.Missing);
+                                        attached.Add(file.FullName);
                                     }
                                 }
                             }
@@ -475,7 +478,7 @@ namespace DrareZa
                         DirectoryInfo directory1 = new DirectoryInfo(Global.OutlookPath("Attachments"));
 
                         if (selObject is Microsoft.Office.Interop.Outlook.MailItem)
-                            foreach (FileInfo f in directory1.GetFiles())
+                            foreach (FileInfo f in directory1.GetFiles().Where(x => attached.Contains(x.FullName)))
                                 f.Delete();
                     }
                 }
