@@ -304,14 +304,12 @@ namespace DrareZa
 
                             if (Marshal.IsComObject(newItem)) Marshal.ReleaseComObject(newItem);
                         }
-                        // The staged files are deleted only once a mail item has carried them. When
-                        // the first selected item is not a mail item, or nothing is selected, they
-                        // are kept.
+                        // Only the staged files that a mail item carried are deleted. When the first
+                        // selected item is not a mail item, or nothing is selected, all are kept.
                         DirectoryInfo directory1 = new DirectoryInfo(Global.OutlookPath("Attachments"));
 
-                        if (selObject is Microsoft.Office.Interop.Outlook.MailItem)
-                            foreach (FileInfo f in directory1.GetFiles().Where(x => attached.Contains(x.FullName)))
-                                f.Delete();
+                        foreach (FileInfo f in directory1.GetFiles().Where(x => attached.Contains(x.FullName)))
+                            f.Delete();
                     }
                 }
                 catch (System.Exception ex)
@@ -397,9 +395,8 @@ namespace DrareZa
                         }
                         DirectoryInfo directory1 = new DirectoryInfo(Global.OutlookPath("Attachments"));
 
-                        if (selObject is Microsoft.Office.Interop.Outlook.MailItem)
-                            foreach (FileInfo f in directory1.GetFiles().Where(x => attached.Contains(x.FullName)))
-                                f.Delete();
+                        foreach (FileInfo f in directory1.GetFiles().Where(x => attached.Contains(x.FullName)))
+                            f.Delete();
                     }
                 }
                 catch (System.Exception ex)
@@ -477,9 +474,8 @@ namespace DrareZa
                         }
                         DirectoryInfo directory1 = new DirectoryInfo(Global.OutlookPath("Attachments"));
 
-                        if (selObject is Microsoft.Office.Interop.Outlook.MailItem)
-                            foreach (FileInfo f in directory1.GetFiles().Where(x => attached.Contains(x.FullName)))
-                                f.Delete();
+                        foreach (FileInfo f in directory1.GetFiles().Where(x => attached.Contains(x.FullName)))
+                            f.Delete();
                     }
                 }
                 catch (System.Exception ex)
