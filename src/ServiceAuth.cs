@@ -4,6 +4,7 @@ using Newtonsoft.Json.Linq;
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Net;
 using System.Net.Http;
 using System.Threading.Tasks;
 using System.Windows.Forms;
@@ -38,8 +39,7 @@ namespace DrareZa
                     }
                     else
                     {
-                        int responseCode = (int)response.StatusCode;
-                        if (responseCode == 401)
+                        if (response.StatusCode == HttpStatusCode.Unauthorized)
                         {
                             LoginSilent();
                         }
@@ -76,8 +76,7 @@ namespace DrareZa
                     }
                     else
                     {
-                        int responseCode = (int)response.StatusCode;
-                        if (responseCode == 401)
+                        if (response.StatusCode == HttpStatusCode.Unauthorized)
                         {
                             LoginSilent();
                         }
@@ -114,8 +113,7 @@ namespace DrareZa
                     }
                     else
                     {
-                        int responseCode = (int)response.StatusCode;
-                        if (responseCode == 401)
+                        if (response.StatusCode == HttpStatusCode.Unauthorized)
                         {
                             LoginSilent();
                         }
@@ -152,8 +150,7 @@ namespace DrareZa
                     }
                     else
                     {
-                        int responseCode = (int)response.StatusCode;
-                        if (responseCode == 401)
+                        if (response.StatusCode == HttpStatusCode.Unauthorized)
                         {
                             LoginSilent();
                         }
@@ -199,9 +196,7 @@ namespace DrareZa
                     }
                     else
                     {
-                        int responseCode = (int)response.StatusCode;
-
-                        if (responseCode == 401)
+                        if (response.StatusCode == HttpStatusCode.Unauthorized)
                         {
                             LoginSilent();
                         }
@@ -216,7 +211,7 @@ namespace DrareZa
         // get Claim policies  async
         public async Task<List<ClaimDetails>> GetClaimPolAsync(string clientId)
         {
-            List<ClaimDetails> elemDtls = new List<ClaimDetails>();
+            List<ClaimDetails> claimDtls = new List<ClaimDetails>();
 
             string baseUrl = Global.ZenranorUrl + "/api/ClaimGrdApi/GetClaimByClientStr?myClient=" + clientId;
 
@@ -235,18 +230,17 @@ namespace DrareZa
                         string responseStream = await response.Content.ReadAsStringAsync();
                         JObject jsonObj = JObject.Parse(responseStream);
                         JArray arrCollection = (JArray)jsonObj["Data"];
-                        elemDtls = JsonConvert.DeserializeObject<List<ClaimDetails>>(arrCollection.ToString());
-                        return elemDtls;
+                        claimDtls = JsonConvert.DeserializeObject<List<ClaimDetails>>(arrCollection.ToString());
+                        return claimDtls;
                     }
                     else
                     {
-                        int responseCode = (int)response.StatusCode;
-                        if (responseCode == 401)
+                        if (response.StatusCode == HttpStatusCode.Unauthorized)
                         {
                             LoginSilent();
                         }
 
-                        return elemDtls;
+                        return claimDtls;
 
                     }
                 }
@@ -257,7 +251,7 @@ namespace DrareZa
         // get life policies async
         public async Task<List<LifePolDetails>> GetLifePolAsync(string clientId)
         {
-            List<LifePolDetails> clntDtls = new List<LifePolDetails>();
+            List<LifePolDetails> lifeDtls = new List<LifePolDetails>();
 
             string baseUrl = Global.ZenranorUrl + "/api/LifePol/LifepolGridStr?myClient=" + clientId;
 
@@ -276,18 +270,17 @@ namespace DrareZa
                         string responseStream = await response.Content.ReadAsStringAsync();
                         JObject jsonObj = JObject.Parse(responseStream);
                         JArray arrCollection = (JArray)jsonObj["Data"];
-                        clntDtls = JsonConvert.DeserializeObject<List<LifePolDetails>>(arrCollection.ToString());
-                        return clntDtls;
+                        lifeDtls = JsonConvert.DeserializeObject<List<LifePolDetails>>(arrCollection.ToString());
+                        return lifeDtls;
                     }
                     else
                     {
-                        int responseCode = (int)response.StatusCode;
-                        if (responseCode == 401)
+                        if (response.StatusCode == HttpStatusCode.Unauthorized)
                         {
                             LoginSilent();
                         }
 
-                        return clntDtls;
+                        return lifeDtls;
                     }
                 }
             }
@@ -321,8 +314,7 @@ namespace DrareZa
                     }
                     else
                     {
-                        int responseCode = (int)response.StatusCode;
-                        if (responseCode == 401)
+                        if (response.StatusCode == HttpStatusCode.Unauthorized)
                         {
                             LoginSilent();
                         }
@@ -361,8 +353,7 @@ namespace DrareZa
                     }
                     else
                     {
-                        int responseCode = (int)response.StatusCode;
-                        if (responseCode == 401)
+                        if (response.StatusCode == HttpStatusCode.Unauthorized)
                         {
                             LoginSilent();
                         }
@@ -377,7 +368,7 @@ namespace DrareZa
         // get client folder by client async   
         public async Task<List<ClientFolders>> GetClientFoldersAsync(string clientId)
         {
-            System.Collections.Generic.List<DrareZa.Model.ClientFolders> clntFolders = new System.Collections.Generic.List<DrareZa.Model.ClientFolders>();
+            List<ClientFolders> clntFolders = new List<ClientFolders>();
 
             string baseUrl = Global.ZenranorUrl + "/api/Files/GetFoldersByClient?myClient=" + clientId + "&grp=1";
 
@@ -401,8 +392,7 @@ namespace DrareZa
                     }
                     else
                     {
-                        int responseCode = (int)response.StatusCode;
-                        if (responseCode == 401)
+                        if (response.StatusCode == HttpStatusCode.Unauthorized)
                         {
                             LoginSilent();
                         }
@@ -422,8 +412,6 @@ namespace DrareZa
             using (HttpClient client = new HttpClient())
             {
                 Token token = new Token();
-                HttpRequestMessage request = new HttpRequestMessage();
-                request.Method = HttpMethod.Post;
 
                 var keysValues = new List<KeyValuePair<string, string>>();
 
@@ -493,12 +481,10 @@ namespace DrareZa
 
                 client.DefaultRequestHeaders.Add("Authorization", "Bearer " + accessToken);
 
-                string fileNameRight = DrareZa.Helper.Right(fileName, 96 );
+                string fileNameRight = Helper.Right(fileName, 96 );
                             
                 string ext = System.IO.Path.GetExtension(fileNameRight);
 
-                HttpRequestMessage request = new HttpRequestMessage();
-                request.Method = HttpMethod.Post;
                 var keysValues = new List<KeyValuePair<string, string>>();
                 keysValues.Add(new KeyValuePair<string, string>("clientId", clientId));
                 keysValues.Add(new KeyValuePair<string, string>("clientNum", clientNum));
@@ -547,10 +533,8 @@ namespace DrareZa
             {
 
                 client.DefaultRequestHeaders.Add("Authorization", "Bearer " + accessToken);
-                HttpRequestMessage request = new HttpRequestMessage();
-                request.Method = HttpMethod.Post;
 
-                string fileNameShort = DrareZa.Helper.Right(fileName, 96);
+                string fileNameShort = Helper.Right(fileName, 96);
 
                 string ext = System.IO.Path.GetExtension(fileNameShort);
 
@@ -618,10 +602,10 @@ namespace DrareZa
 
                         ServiceAuth serviceAuth = new ServiceAuth();
 
-                        DrareZa.Model.Token strToken;
+                        Token token;
                         try
                         {
-                            strToken = await serviceAuth.GetZenranorTokenAsync(usr, pwd);
+                            token = await serviceAuth.GetZenranorTokenAsync(usr, pwd);
                         }
                         catch (HttpRequestException)
                         {
@@ -629,7 +613,7 @@ namespace DrareZa
                             return;
                         }
 
-                        if (strToken.AccessToken == "" || strToken.AccessToken == null)
+                        if (token.AccessToken == "" || token.AccessToken == null)
                         {
                             MessageBox.Show("שם משתמש ו/או סיסמה לא נכונים", "תוכנת ביטוח");
                             Global.IsLogedIn = false;
@@ -655,9 +639,9 @@ namespace DrareZa
                         var isRememberPwd = true;
 
                         //Keep to Global
-                        Global.AccessToken = strToken.AccessToken;
+                        Global.AccessToken = token.AccessToken;
 
-                        Global.UserName = strToken.UserId;
+                        Global.UserName = token.UserId;
 
                         Global.UserLogin = usr;
 
@@ -682,7 +666,7 @@ namespace DrareZa
                             string usrCreds = usr + "|" + pwd + "|0|" + userAccess;
 
                             if (isRememberPwd)
-                            { usrCreds = usr + "|" + pwd + "|1|" + userAccess + "|" + strToken.AccessToken; }
+                            { usrCreds = usr + "|" + pwd + "|1|" + userAccess + "|" + token.AccessToken; }
 
                             usrCreds = Helper.Protect(usrCreds);
 
