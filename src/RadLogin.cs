@@ -30,17 +30,17 @@ namespace DrareZa
                 string settings = Helper.Unprotect(File.ReadAllText(Global.OutlookPath("Settings", "Settings.ini")));
                 if (settings != null)
                 {
-                    string[] slt = settings.Split('|');
-                    if (settings.Contains("|") && slt.Length == 6)
+                    string[] parts = settings.Split('|');
+                    if (settings.Contains("|") && parts.Length == 6)
                     {
-                        string usernameStr = slt[0];
-                        string pwdStr = slt[1];
-                        string rememberMeStrings = slt[2];
-                        string UaStr = slt[3] + "|" + slt[4];
-                        string tokenString = slt[5];
+                        string usernameStr = parts[0];
+                        string pwdStr = parts[1];
+                        string rememberMe = parts[2];
+                        string UaStr = parts[3] + "|" + parts[4];
+                        string tokenString = parts[5];
                         usrTxt.Text = usernameStr;
                         pwdTxt.Text = pwdStr;
-                        if (rememberMeStrings == "1") RememberMeChk.Checked = true;
+                        if (rememberMe == "1") RememberMeChk.Checked = true;
                         Global.IsLogedIn = true;
                         Global.AccessToken = tokenString;
                         Global.UserLogin = usernameStr;
@@ -68,17 +68,17 @@ namespace DrareZa
             string pathFldr = Global.OutlookPath("Settings");
             string pathAttch = Global.OutlookPath("Attachments");
             ServiceAuth serviceAuth = new ServiceAuth();
-            Token strToken;
+            Token token;
             try
             {
-                strToken = await serviceAuth.GetZenranorTokenAsync(usr, pwd);
+                token = await serviceAuth.GetZenranorTokenAsync(usr, pwd);
             }
             catch (HttpRequestException)
             {
                 MessageBox.Show("בעיה בגישה לשירות, לנסות שוב מאוחר יותר", "cytetec תוכנה");
                 return;
             }
-            if (strToken.AccessToken == "" || strToken.AccessToken == null)
+            if (token.AccessToken == "" || token.AccessToken == null)
             {
                 MessageBox.Show("שם משתמש ו/או סיסמה לא נכונים", "cytetec תוכנה");
                 Global.IsLogedIn = false;
@@ -96,8 +96,8 @@ namespace DrareZa
                 MessageBox.Show("לא ניתן לפתוח תיקיית הגדרות באלוני", "cytetec תוכנה");
             }
             bool isRememberPwd = RememberMeChk.Checked;
-            Global.AccessToken = strToken.AccessToken;
-            Global.UserName = strToken.UserId;
+            Global.AccessToken = token.AccessToken;
+            Global.UserName = token.UserId;
             Global.UserLogin = usr;
             Global.PasswordLogin = pwd;
             Global.IsRememberPwd = isRememberPwd;
@@ -113,7 +113,7 @@ namespace DrareZa
                 string usrCreds = usr + "||0|" + userAccess;
                 if (isRememberPwd)
                 {
-                    usrCreds = usr + "|" + pwd + "|" + "1" + "|" + userAccess + "|" + strToken.AccessToken ;
+                    usrCreds = usr + "|" + pwd + "|1|" + userAccess + "|" + token.AccessToken ;
                 }
                 usrCreds = Helper.Protect(usrCreds);
                 if (!File.Exists(pathStr))
