@@ -86,7 +86,7 @@ namespace DrareZa
             this.LoginBtn.Label = "התחבר";
             this.LoginBtn.Name = "LoginBtn";
             this.LoginBtn.ShowImage = true;
-            this.LoginBtn.Click += new Microsoft.Office.Tools.Ribbon.RibbonControlEventHandler(this.button1_Click);
+            this.LoginBtn.Click += new Microsoft.Office.Tools.Ribbon.RibbonControlEventHandler(this.LoginBtn_Click);
             // 
             // AccountBttn
             // 

@@ -70,12 +70,12 @@ namespace DrareZa
 
         }
 
-        private void button1_Click(object sender, RibbonControlEventArgs e)
+        private void LoginBtn_Click(object sender, RibbonControlEventArgs e)
         {
             // Show is non-modal, unlike the other forms, so the ribbon stays usable while the
             // login form is open.
-            RadLogin sigin = new RadLogin();
-            sigin.Show();
+            RadLogin login = new RadLogin();
+            login.Show();
           
         }
 
@@ -172,16 +172,16 @@ namespace DrareZa
                 System.Windows.Forms.MessageBox.Show("נדרש להתחבר", "שחף תוכנה");
             else
             {
-                String Path = Global.OutlookPath("Settings");
+                string settingsFolder = Global.OutlookPath("Settings");
                 // CreateDirectory does nothing when the folder already exists.
-                System.IO.Directory.CreateDirectory(Path);
+                Directory.CreateDirectory(settingsFolder);
                 Microsoft.Office.Interop.Outlook.Application oApp = new Microsoft.Office.Interop.Outlook.Application();
                 // The new mail item is created without recipients or body. Only the staged files
                 // are added.
                 Microsoft.Office.Interop.Outlook._MailItem oMsg = (Microsoft.Office.Interop.Outlook._MailItem)oApp.CreateItem(Microsoft.Office.Interop.Outlook.OlItemType.olMailItem);
 
-                string p = Global.OutlookPath("Attachments");
-                DirectoryInfo directory = new DirectoryInfo(p);
+                string attachmentsFolder = Global.OutlookPath("Attachments");
+                DirectoryInfo directory = new DirectoryInfo(attachmentsFolder);
                 // The attachments folder must already exist. Only the Settings folder is created
                 // above, and GetFiles throws when the directory is missing. This handler has no
                 // catch around that call.
@@ -189,7 +189,7 @@ namespace DrareZa
                 var attached = new System.Collections.Generic.List<string>();
                 // The count comes from a second directory listing, while the loop uses the files
                 // array. A file added between the two listings is counted but not attached.
-                int fileCount = new DirectoryInfo(p).GetFiles().Length;
+                int fileCount = new DirectoryInfo(attachmentsFolder).GetFiles().Length;
 
                 try
                 {
@@ -235,7 +235,7 @@ namespace DrareZa
                 try
                 {
                     Microsoft.Office.Interop.Outlook.Application olApplication =
-                        Globals.ThisAddIn.CurrentExplorer_Event();
+                        Globals.ThisAddIn.CurrentApplication();
                     // Get the selected message.
                     if (olApplication.ActiveExplorer().Selection.Count > 0)
                     {

@@ -9,7 +9,7 @@ namespace DrareZa
         }
 
         /// <summary>The running Outlook, whose explorer holds the mail that Reply answers.</summary>
-        internal Microsoft.Office.Interop.Outlook.Application CurrentExplorer_Event()
+        internal Microsoft.Office.Interop.Outlook.Application CurrentApplication()
         {
             return this.Application;
         }
