@@ -172,7 +172,7 @@ namespace DrareZa
             this.clientSearchTxt.Size = new System.Drawing.Size(140, 23);
             this.clientSearchTxt.TabIndex = 3;
             this.clientSearchTxt.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.clientSearchTxt.KeyUp += new System.Windows.Forms.KeyEventHandler(this.radTextBox1_KeyUp);
+            this.clientSearchTxt.KeyUp += new System.Windows.Forms.KeyEventHandler(this.clientSearchTxt_KeyUp);
             // 
             // AttachSelectedFiles
             // 
@@ -228,7 +228,7 @@ namespace DrareZa
             this.SearchDocTxt.Size = new System.Drawing.Size(508, 23);
             this.SearchDocTxt.TabIndex = 10;
             this.SearchDocTxt.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.SearchDocTxt.KeyUp += new System.Windows.Forms.KeyEventHandler(this.SearchDocTxt_KeyUp_1);
+            this.SearchDocTxt.KeyUp += new System.Windows.Forms.KeyEventHandler(this.SearchDocTxt_KeyUp);
             // 
             // radWaitingBar1
             // 

@@ -34,10 +34,10 @@ namespace DrareZa
             this.radImgView.AllowAddNewRow = false;
 
             /* Delete existing attachments in folder */ 
-            DirectoryInfo di1 = Directory.CreateDirectory(Global.OutlookPath("Attachments"));
+            DirectoryInfo attachments = Directory.CreateDirectory(Global.OutlookPath("Attachments"));
             // Empties the Attachments folder each time the window opens, so only files chosen in
             // this session are present. The folder is created first when it does not exist yet.
-            foreach (FileInfo file in di1.GetFiles())
+            foreach (FileInfo file in attachments.GetFiles())
             file.Delete();
                         
             // Downloads is created if needed and then emptied, so earlier viewed copies don't pile
@@ -50,13 +50,13 @@ namespace DrareZa
             {
                 MessageBox.Show("לא ניתן לפתוח תיקיית הגדרות באלוני", "אלוני תוכנה");
             }
-            DirectoryInfo di2 = new DirectoryInfo(Global.OutlookPath("Downloads"));
-            foreach (FileInfo file in di2.GetFiles())
+            DirectoryInfo downloads = new DirectoryInfo(Global.OutlookPath("Downloads"));
+            foreach (FileInfo file in downloads.GetFiles())
                 file.Delete();
                                  
         }
 
-        private async void radTextBox1_KeyUp(object sender, KeyEventArgs e)
+        private async void clientSearchTxt_KeyUp(object sender, KeyEventArgs e)
         {
             int searchBy = searchByDrpdn.SelectedIndex;
             // Live search on key up runs only for index 0, name search. ID and plate searches go
@@ -69,8 +69,8 @@ namespace DrareZa
                 // to reload the login from saved settings before asking the user to sign in.
                 if (accessToken == null || accessToken.Length < 100)
                 {
-                    RadLogin loginFun = new RadLogin();
-                    loginFun.loadLoginFromSettings();
+                    RadLogin login = new RadLogin();
+                    login.loadLoginFromSettings();
                     accessToken = Global.AccessToken;
                     if (accessToken == null || accessToken.Length < 100)
                     {
@@ -91,8 +91,7 @@ namespace DrareZa
                         clientContact = "1|1|0";
                     }
                     ServiceAuth serviceAuth = new ServiceAuth();
-                    var clientDetails = await serviceAuth.GetZenranorClientsAsync(valName, clientContact); //all
-                    var clntJson = clientDetails;
+                    var clntJson = await serviceAuth.GetZenranorClientsAsync(valName, clientContact); //all
 
                     dataGridClients.BeginInvoke(new Action(() =>
                     {
@@ -122,7 +121,7 @@ namespace DrareZa
                 clientIdTxt.Text = dataGridClients.CurrentRow.Cells[0].Value.ToString();
                 try
                 {
-                    SaveToClientTxt.Text = dataGridClients.CurrentCell.Text.ToString();
+                    SaveToClientTxt.Text = dataGridClients.CurrentCell.Text;
                 }
                 catch (Exception ex)
                 {
@@ -133,7 +132,7 @@ namespace DrareZa
             if (dataGridClients.CurrentRow == null) return;
             int id = Convert.ToInt32(dataGridClients.CurrentRow.Cells[0].Value);
             int clientNum = Convert.ToInt32(dataGridClients.CurrentRow.Cells[1].Value);
-            string fullName = dataGridClients.CurrentCell.Text.ToString();
+            string fullName = dataGridClients.CurrentCell.Text;
             try
             {
                 // The history list keeps one entry per client Id, in the order first picked.
@@ -154,11 +153,10 @@ namespace DrareZa
             ServiceAuth serviceAuth = new ServiceAuth();
             // Documents are fetched by the ID text just set from the clicked row.
             var imgFiles = await serviceAuth.GetImgFilesAsync(clientIdTxt.Text);
-            var imgFilesJson = imgFiles;
 
             radImgView.BeginInvoke(new Action(() =>
             {
-                radImgView.DataSource = imgFilesJson;
+                radImgView.DataSource = imgFiles;
 
                 radImgView.Columns["ID"].IsVisible = false;
                 radImgView.Columns["SelectedColumn"].Width = 30;
@@ -189,11 +187,11 @@ namespace DrareZa
             }));
 
             // The full document list is kept so the text filter can restore it or search it again.
-            Global.FilesBindingSource = imgFilesJson;
+            Global.FilesBindingSource = imgFiles;
         }
 
 
-        private void SearchDocTxt_KeyUp_1(object sender, KeyEventArgs e)
+        private void SearchDocTxt_KeyUp(object sender, KeyEventArgs e)
         {
             // Filtering applies only after a client has been chosen.
             if (SaveToClientTxt.Text.Length > 0)
@@ -247,8 +245,8 @@ namespace DrareZa
             // throws if Ua is shorter than 14 characters.
             string agentName = ua.Substring(9, 5);
 
-            string fn = "";
-            string filename= ""; ;
+            string storedName = "";
+            string docName= "";
             var fileext = "";
 
             // The storage account comes from the "StorageConnectionString" entry in the
@@ -265,21 +263,21 @@ namespace DrareZa
                 var isSelected = Convert.ToBoolean(radImgView.Rows[i].Cells[0].Value);
                 if (isSelected == true)
                 {
-                    fn = radImgView.Rows[i].Cells["FileName"].Value.ToString();
+                    storedName = radImgView.Rows[i].Cells["FileName"].Value.ToString();
                     // FileName is stored with the container prefix "agentName/". Stripping it
                     // leaves the blob name relative to the container opened above.
-                    string modFileName = fn.Replace(agentName + "/", "");
-                    filename = radImgView.Rows[i].Cells["DocName"].Value.ToString();
+                    string blobName = storedName.Replace(agentName + "/", "");
+                    docName = radImgView.Rows[i].Cells["DocName"].Value.ToString();
                     fileext = radImgView.Rows[i].Cells["Ext"].Value.ToString();
 
-                    CloudBlockBlob blockBlob = cloudBlobContainer.GetBlockBlobReference(modFileName);
+                    CloudBlockBlob blockBlob = cloudBlobContainer.GetBlockBlobReference(blobName);
 
                     // Builds the local file name from DocName: it removes every ".ext" occurrence,
                     // ':', '/' and the two-character sequence backslash-quote, then appends the
                     // extension once. For example, DocName "a:b/c.pdf" with Ext "pdf" gives
                     // "abc.pdf". Other characters that are invalid in paths are not removed here,
                     // so GetPathInFolder or File.Create can still throw.
-                    string fullFilename = filename.Replace("." + fileext, "").Replace(":", "").Replace("/", "").Replace("\\\"", "") + "." + fileext;
+                    string fullFilename = docName.Replace("." + fileext, "").Replace(":", "").Replace("/", "").Replace("\\\"", "") + "." + fileext;
 
                     // A failed download is reported per file, its partial file removed and not
                     // counted, and the loop goes on to the next selected row.
@@ -292,9 +290,8 @@ namespace DrareZa
                             blockBlob.DownloadToStream(fileStream);
                         }
                     }
-                    catch (Exception ex)
+                    catch (Exception)
                     {
-                        var excep = ex.Message + " " + ex.InnerException;
                         MessageBox.Show("קובץ לא קיים או חסר", "אלוני תוכנה");
                         if (attachmentPath != null) File.Delete(attachmentPath);
                         continue;
@@ -345,8 +342,8 @@ namespace DrareZa
                 radWaitingBar1.StartWaiting();
             }));
 
-            string fn = "";
-            string filename = "";
+            string storedName = "";
+            string docName = "";
             string ua = Global.Ua;
             string agentName = ua.Substring(9, 5);
 
@@ -366,14 +363,14 @@ namespace DrareZa
                 CloudBlobContainer cloudBlobContainer = cloudBlobClient.GetContainerReference(agentName);
 
                 Directory.CreateDirectory(Global.OutlookPath("Downloads"));
-                fn = radImgView.CurrentRow.Cells["FileName"].Value.ToString();
-                string modFileName = fn.Replace(agentName + "/", "");
-                filename = radImgView.CurrentRow.Cells["DocName"].Value.ToString();
+                storedName = radImgView.CurrentRow.Cells["FileName"].Value.ToString();
+                string blobName = storedName.Replace(agentName + "/", "");
+                docName = radImgView.CurrentRow.Cells["DocName"].Value.ToString();
 
-                CloudBlockBlob blockBlob = cloudBlobContainer.GetBlockBlobReference(modFileName);
+                CloudBlockBlob blockBlob = cloudBlobContainer.GetBlockBlobReference(blobName);
 
                 // Uses the same name cleanup as the attach step.
-                string fullFilename = filename.Replace("." + fileext, "").Replace(":", "").Replace("/", "").Replace("\\\"", "") + "." + fileext;
+                string fullFilename = docName.Replace("." + fileext, "").Replace(":", "").Replace("/", "").Replace("\\\"", "") + "." + fileext;
                 try
                 {
                     string downloadPath = GetPathInFolder(Global.OutlookPath("Downloads"), fullFilename);
@@ -432,8 +429,8 @@ namespace DrareZa
             string accessToken = Global.AccessToken;
             if (accessToken == null || accessToken.Length < 100)
             {
-                RadLogin loginFun = new RadLogin();
-                loginFun.loadLoginFromSettings();
+                RadLogin login = new RadLogin();
+                login.loadLoginFromSettings();
                 accessToken = Global.AccessToken;
                 if (accessToken == null || accessToken.Length < 100)
                 {
@@ -457,8 +454,7 @@ namespace DrareZa
                         {
                             clientContact = "1|1|0";
                         }
-                        var clientDetails = await serviceAuth.GetZenranorClientsAsync(valName, clientContact); //all
-                        var clntJson = clientDetails;
+                        var clntJson = await serviceAuth.GetZenranorClientsAsync(valName, clientContact); //all
                         dataGridClients.BeginInvoke(new Action(() =>
                         {
                             if (clntJson.Count > 0)
@@ -472,12 +468,11 @@ namespace DrareZa
                         break;
                     case 1: //Id Number
                         var clientDetailsIdnum = await serviceAuth.GetZenranorClientsIdnumAsync(valName, clientContact); 
-                        var clntJson1 = clientDetailsIdnum;
                         dataGridClients.BeginInvoke(new Action(() =>
                         {
-                            if (clntJson1.Count > 0)
+                            if (clientDetailsIdnum.Count > 0)
                             {
-                                dataGridClients.DataSource = clntJson1;
+                                dataGridClients.DataSource = clientDetailsIdnum;
 
                                 dataGridClients.Columns["Id"].IsVisible = false;
                                 dataGridClients.Columns["ClientNum"].IsVisible = false;
@@ -486,13 +481,12 @@ namespace DrareZa
                         break;
                     case 2: //Car Numer
                         var clientDetailsCarnum = await serviceAuth.GetZenranorClientsNumcarAsync(valName, clientContact); 
-                        var clntJson2 = clientDetailsCarnum;
                         
                         dataGridClients.BeginInvoke(new Action(() =>
                         {
-                            if (clntJson2.Count > 0)
+                            if (clientDetailsCarnum.Count > 0)
                             {
-                                dataGridClients.DataSource = clntJson2;
+                                dataGridClients.DataSource = clientDetailsCarnum;
 
                                 dataGridClients.Columns["Id"].IsVisible = false;
                                 dataGridClients.Columns["ClientNum"].IsVisible = false;
