@@ -38,8 +38,8 @@ namespace DrareZa
                 // is asked to log in.
                 if (Global.AccessToken == null || Global.AccessToken.Length < 100)
                 {
-                    RadLogin loginFun = new RadLogin();
-                    loginFun.loadLoginFromSettings();
+                    RadLogin login = new RadLogin();
+                    login.loadLoginFromSettings();
                     if (Global.AccessToken == null || Global.AccessToken.Length < 100)
                     {
                         MessageBox.Show("נדרש קודם להתחבר", "מגדלור מערכות");
@@ -91,10 +91,10 @@ namespace DrareZa
                 {
                     // The client name is taken from whichever cell was clicked, so this text is
                     // the clicked cell's text.
-                    SaveToClientTxt.Text = dataGridClients.CurrentCell.Text.ToString();
+                    SaveToClientTxt.Text = dataGridClients.CurrentCell.Text;
                     int clntId = Convert.ToInt32(dataGridClients.CurrentRow.Cells[0].Value);
                     int clntNum = Convert.ToInt32(dataGridClients.CurrentRow.Cells[1].Value);
-                    string clntFullName = dataGridClients.CurrentCell.Text.ToString();
+                    string clntFullName = dataGridClients.CurrentCell.Text;
                     try
                     {
                         // The history list keeps one entry per client Id; clicking an already
@@ -118,11 +118,11 @@ namespace DrareZa
                
                 // After a client is chosen, the list matching the checked target radio is
                 // reloaded, and the folder choice is reset to free text.
-                loadAsociate();
+                loadAssociated();
             }
         }
 
-        private void loadAsociate()
+        private void loadAssociated()
         {
             if (elmPolRdo.IsChecked) elmPolLoad(!AllElmChk.Checked);
             if (lfePolRdo.IsChecked) LifePolLoad();
@@ -294,12 +294,12 @@ namespace DrareZa
                 // Claims can be filtered by plate, policy number or claim number; any one match
                 // keeps the row.
                 FilterDescriptor firstDescriptorName = new FilterDescriptor("numcar", FilterOperator.Contains, "");
-                FilterDescriptor sceondDescriptorName = new FilterDescriptor("polnum", FilterOperator.Contains, "");
-                FilterDescriptor tirdDescriptorName = new FilterDescriptor("numclaim", FilterOperator.Contains, "");
+                FilterDescriptor secondDescriptorName = new FilterDescriptor("polnum", FilterOperator.Contains, "");
+                FilterDescriptor thirdDescriptorName = new FilterDescriptor("numclaim", FilterOperator.Contains, "");
 
                 firstCompositeFilter.FilterDescriptors.Add(firstDescriptorName);
-                firstCompositeFilter.FilterDescriptors.Add(sceondDescriptorName);
-                firstCompositeFilter.FilterDescriptors.Add(tirdDescriptorName);
+                firstCompositeFilter.FilterDescriptors.Add(secondDescriptorName);
+                firstCompositeFilter.FilterDescriptors.Add(thirdDescriptorName);
 
                 firstCompositeFilter.LogicalOperator = FilterLogicalOperator.Or;
 
@@ -356,7 +356,7 @@ namespace DrareZa
                     string subj = mailItem.Subject;
                     // Double quotes are stripped from the subject, and an empty subject is shown
                     // as a fixed placeholder.
-                    subjectTxt.Text = subj.Replace("\"", "").ToString();
+                    subjectTxt.Text = subj.Replace("\"", "");
                     if (subjectTxt.Text.Length == 0) { subjectTxt.Text = "ללא נושא"; }
                     // The sender and recipient addresses are kept so search modes 3 and 4 can fill
                     // the search box from them.
@@ -365,7 +365,6 @@ namespace DrareZa
                     clientSearchTxt.BeginInvoke(new MethodInvoker(() => clientSearchTxt.Focus()));
 
                     Outlook.Attachments oAttachments = mailItem.Attachments;
-                    string attachment_names = string.Empty;
                     
                     // Attachments are listed by DisplayName in Outlook's own 1-based order.
                     for (int i = 1; i <= oAttachments.Count; i++)
@@ -373,10 +372,9 @@ namespace DrareZa
 
                         Outlook.Attachment oAttachment = oAttachments[i];
 
-                        attachment_names += ("Display name: " + oAttachment.DisplayName + "Size: " + oAttachment.Size.ToString() + " bytes." + Environment.NewLine);
-                        RadCheckedListDataItem it = new RadCheckedListDataItem();
-                        it.Text = oAttachment.DisplayName;
-                        radChckDdlAttchmnts.Items.Add(it);
+                        RadCheckedListDataItem item = new RadCheckedListDataItem();
+                        item.Text = oAttachment.DisplayName;
+                        radChckDdlAttchmnts.Items.Add(item);
              
 
                     }   
@@ -456,7 +454,6 @@ namespace DrareZa
             {
                 // Outlook collections are 1-based, so index 1 is the first selected item.
                 object selObject = oApp.ActiveExplorer().Selection[1];
-                Helper helper = new Helper();
                 // The temp folder is created on demand; Directory.CreateDirectory does nothing
                 // when it already exists.
                 string tempDir = Global.OutlookPath("Attachments") + System.IO.Path.DirectorySeparatorChar;
@@ -475,7 +472,7 @@ namespace DrareZa
                             this.pictureLoad.Visible = true;
                             this.pictureLoad.StartWaiting();
                         }));
-                        foreach (var cl in radChckDdlAttchmnts.CheckedItems)
+                        foreach (var checkedItem in radChckDdlAttchmnts.CheckedItems)
                         {
                             for (int i = 1; i <= oAttachments.Count; i++)
                             {
@@ -483,7 +480,7 @@ namespace DrareZa
                                 // An attachment is uploaded only when it is the one listed at the
                                 // checked item's place, since the list holds the attachments in
                                 // their order, by DisplayName, which may differ from FileName.
-                                if (radChckDdlAttchmnts.Items.IndexOf(cl) == i - 1)
+                                if (radChckDdlAttchmnts.Items.IndexOf(checkedItem) == i - 1)
                                 {
                                     // The extension is the text after the last dot, lower-cased. A
                                     // name with no dot yields the whole name as both the base and
@@ -625,11 +622,7 @@ namespace DrareZa
                 if (selObject is Outlook.Attachment)
                 {
                     Outlook.Attachment attachment = (selObject as Outlook.Attachment);
-                    string displayAttchName = attachment.DisplayName;
                     string fileAttchName = attachment.FileName;
-                    Outlook.OlAttachmentType typeAttchName = attachment.Type;
-                    Outlook.OlAttachmentBlockLevel isBlockAttcName = attachment.BlockLevel;
-                    int sizeAttcName = attachment.Size;
                     // Path.GetFileName drops any directory part of the attachment's file name
                     // before it is joined to the temp folder.
                     string tempMsgFile = Path.Combine(tempDir, Path.GetFileName(fileAttchName));
@@ -762,8 +755,8 @@ namespace DrareZa
             string valName = clientSearchTxt.Text;
             if (Global.AccessToken == null || Global.AccessToken.Length < 100)
             {
-                RadLogin loginFun = new RadLogin();
-                loginFun.loadLoginFromSettings();
+                RadLogin login = new RadLogin();
+                login.loadLoginFromSettings();
                 if (Global.AccessToken == null || Global.AccessToken.Length < 100)
                 {
                     MessageBox.Show("נדרש קודם להתחבר", "מגדלור מערכות");

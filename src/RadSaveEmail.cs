@@ -31,8 +31,8 @@ namespace DrareZa
             // stored login is tried once before asking the user to log in.
             if (accessToken == null || accessToken.Length < 100)
             {
-                RadLogin loginFun = new RadLogin();
-                loginFun.loadLoginFromSettings();
+                RadLogin login = new RadLogin();
+                login.loadLoginFromSettings();
                 accessToken = Global.AccessToken;
                     if (accessToken == null || accessToken.Length < 100)
                     {
@@ -294,16 +294,16 @@ namespace DrareZa
                 {
                     // The client name is taken from the clicked cell, so it relies on Id and
                     // ClientNum being hidden and the name being the visible column.
-                    SaveToClientTxt.Text = dataGridClients.CurrentCell.Text.ToString();
+                    SaveToClientTxt.Text = dataGridClients.CurrentCell.Text;
                     int id = Convert.ToInt32(dataGridClients.CurrentRow.Cells[0].Value);
                     int clientNum = Convert.ToInt32(dataGridClients.CurrentRow.Cells[1].Value);
-                    string clientName = dataGridClients.CurrentCell.Text.ToString();
+                    string clientName = dataGridClients.CurrentCell.Text;
                     try
                     {
                         // History holds each client id once; clicking the same client again does
                         // not add a duplicate.
-                        var tableIdExists = Global.ListClients.Any(x => x.Id == id);
-                        if(!tableIdExists)
+                        var alreadyListed = Global.ListClients.Any(x => x.Id == id);
+                        if(!alreadyListed)
                         Global.ListClients.Add(new ClientDetails { Id = id, ClientNum = clientNum, FullName = clientName });
                     }
                     catch (Exception) { }
@@ -314,7 +314,7 @@ namespace DrareZa
                 }
                 // Changing client resets the folder choice back to free text, since the folder
                 // list belonged to the previous client.
-                loadAsociate();
+                loadAssociated();
 
             }
         }
@@ -322,7 +322,7 @@ namespace DrareZa
         /// Reloads only the list for the target radio that is checked; with the client target
         /// checked nothing is loaded.
         /// </summary>
-        private void loadAsociate()
+        private void loadAssociated()
         {
             if (elmPolRdo.IsChecked)
                 elmPolLoad(!AllElmChk.Checked);
@@ -414,7 +414,6 @@ namespace DrareZa
             {
                 // Outlook collections are 1-based, so index 1 is the first selected item.
                 Object selObject = oApp.ActiveExplorer().Selection[1];
-                Helper helper = new Helper();
                 if (selObject is Microsoft.Office.Interop.Outlook.MailItem)
                 {
                     Microsoft.Office.Interop.Outlook.MailItem mailItem = selObject as Microsoft.Office.Interop.Outlook.MailItem;
@@ -560,7 +559,7 @@ namespace DrareZa
                     string subject = mailItem.Subject;
                     // Double quotes are removed from the subject; an empty subject gets a fixed
                     // placeholder so the save check for a missing subject passes.
-                    subjectTxt.Text = subject.Replace("\"", "").ToString();
+                    subjectTxt.Text = subject.Replace("\"", "");
 
                     if (subjectTxt.Text.Length == 0)
                     {
@@ -583,8 +582,7 @@ namespace DrareZa
             Telerik.WinControls.UI.GridViewDataRowInfo currentRow = (Telerik.WinControls.UI.GridViewDataRowInfo)radMcElem.SelectedItem;
             if(currentRow != null)
             {
-                int cells = currentRow.Cells.Count;
-                    if (cells > 0)
+                if (currentRow.Cells.Count > 0)
                     {
                         // Elementary policies are keyed by MisparHatza, while life policies and
                         // claims are keyed by ID.
@@ -600,8 +598,7 @@ namespace DrareZa
             Telerik.WinControls.UI.GridViewDataRowInfo currentRow = (Telerik.WinControls.UI.GridViewDataRowInfo)radMcLife.SelectedItem;
             if (currentRow != null)
             {
-                int cells = currentRow.Cells.Count;
-                if (cells > 0)
+                if (currentRow.Cells.Count > 0)
                 {
                     string idVal = currentRow.Cells["ID"].Value.ToString() == null ? "0" : currentRow.Cells["ID"].Value.ToString();
                     PolClaimId_Selected.BeginInvoke((MethodInvoker)(() => PolClaimId_Selected.Text = idVal));
@@ -615,8 +612,7 @@ namespace DrareZa
             Telerik.WinControls.UI.GridViewDataRowInfo currentRow = (Telerik.WinControls.UI.GridViewDataRowInfo)radMcClaim.SelectedItem;
             if (currentRow != null)
             {
-                int cells = currentRow.Cells.Count;
-                if (cells > 0)
+                if (currentRow.Cells.Count > 0)
                 {
                     string idVal = currentRow.Cells["ID"].Value.ToString() == null ? "0" : currentRow.Cells["ID"].Value.ToString();
                     PolClaimId_Selected.BeginInvoke((MethodInvoker)(() => PolClaimId_Selected.Text = idVal));
@@ -641,8 +637,8 @@ namespace DrareZa
             string accessToken = Global.AccessToken;
             if (accessToken == null || accessToken.Length < 100)
             {
-                RadLogin loginFun = new RadLogin();
-                loginFun.loadLoginFromSettings();
+                RadLogin login = new RadLogin();
+                login.loadLoginFromSettings();
                 accessToken = Global.AccessToken;
                 if (accessToken == null || accessToken.Length < 100)
                 {
@@ -685,14 +681,14 @@ namespace DrareZa
                             break;
                         case 1:
                             //idnum
-                            var clntJson2 = await serviceAuth.GetZenranorClientsIdnumAsync(valName, clientContact);
+                            var clntJsonIdNum = await serviceAuth.GetZenranorClientsIdnumAsync(valName, clientContact);
 
 
                             dataGridClients.BeginInvoke((Action)(() =>
                             {
-                                if (clntJson2.Count > 0)
+                                if (clntJsonIdNum.Count > 0)
                                 {
-                                    dataGridClients.DataSource = clntJson2; // RadGridView  
+                                    dataGridClients.DataSource = clntJsonIdNum; // RadGridView  
                                     dataGridClients.Columns["Id"].IsVisible = false;
                                     dataGridClients.Columns["ClientNum"].IsVisible = false;
                                 }
@@ -700,14 +696,14 @@ namespace DrareZa
                             break;
                         case 2:
                             //numcar
-                            var clntJson3 = await serviceAuth.GetZenranorClientsNumcarAsync(valName, clientContact);
+                            var clntJsonNumCar = await serviceAuth.GetZenranorClientsNumcarAsync(valName, clientContact);
 
 
                             dataGridClients.BeginInvoke((Action)(() =>
                             {
-                                if (clntJson3.Count > 0)
+                                if (clntJsonNumCar.Count > 0)
                                 {
-                                    dataGridClients.DataSource = clntJson3; // RadGridView  
+                                    dataGridClients.DataSource = clntJsonNumCar; // RadGridView  
                                     dataGridClients.Columns["Id"].IsVisible = false;
                                     dataGridClients.Columns["ClientNum"].IsVisible = false;
                                 }
@@ -719,14 +715,14 @@ namespace DrareZa
                             // e-mail address.
                             if (radSndrTxt.Text.Length > 0 && radSndrTxt.Text.IsValidEmail())
                             {
-                                var clntJson4 = await serviceAuth.GetZenranorClientsEmailAsync(radSndrTxt.Text, "2|1|0");
+                                var clntJsonEmailSnd = await serviceAuth.GetZenranorClientsEmailAsync(radSndrTxt.Text, "2|1|0");
 
 
                                 dataGridClients.BeginInvoke((Action)(() =>
                                 {
-                                    if (clntJson4.Count > 0)
+                                    if (clntJsonEmailSnd.Count > 0)
                                     {
-                                        dataGridClients.DataSource = clntJson4; // RadGridView  
+                                        dataGridClients.DataSource = clntJsonEmailSnd; // RadGridView  
                                         dataGridClients.Columns["Id"].IsVisible = false;
                                         dataGridClients.Columns["ClientNum"].IsVisible = false;
                                     }
@@ -741,14 +737,14 @@ namespace DrareZa
                         case 4://to email
                             if (radToTxt.Text.Length > 0 && radToTxt.Text.IsValidEmail())
                             {
-                                var clntJson5 = await serviceAuth.GetZenranorClientsEmailAsync(radToTxt.Text, "2|1|0");
+                                var clntJsonEmailTo = await serviceAuth.GetZenranorClientsEmailAsync(radToTxt.Text, "2|1|0");
 
 
                                 dataGridClients.BeginInvoke((Action)(() =>
                                 {
-                                    if (clntJson5.Count > 0)
+                                    if (clntJsonEmailTo.Count > 0)
                                     {
-                                        dataGridClients.DataSource = clntJson5; // RadGridView  
+                                        dataGridClients.DataSource = clntJsonEmailTo; // RadGridView  
                                         dataGridClients.Columns["Id"].IsVisible = false;
                                         dataGridClients.Columns["ClientNum"].IsVisible = false;
                                     }
@@ -773,9 +769,9 @@ namespace DrareZa
         /// </summary>
         private void searchByDrpdn_SelectedIndexChanged(object sender, Telerik.WinControls.UI.Data.PositionChangedEventArgs e)
         {
-            int searchn = searchByDrpdn.SelectedIndex;
+            int searchBy = searchByDrpdn.SelectedIndex;
             clientSearchTxt.Text = "";
-            if (searchn==0)
+            if (searchBy==0)
             {
                 clntRdo.IsChecked = true;
                 radGroupBox1.Enabled = true;
@@ -785,7 +781,7 @@ namespace DrareZa
                 radGroupBox1.Enabled = false;
                 // For the address modes the box is filled with the message's address, which is
                 // also what the search button sends.
-                if(searchn==3 && radSndrTxt.Text.Length>0)
+                if(searchBy==3 && radSndrTxt.Text.Length>0)
                 {
                     if (radSndrTxt.Text.IsValidEmail())
                     {
@@ -796,7 +792,7 @@ namespace DrareZa
                         MessageBox.Show("מייל לא תקין לחיפוש");
                     }
                 }
-                if (searchn == 4 && radToTxt.Text.Length > 0)
+                if (searchBy == 4 && radToTxt.Text.Length > 0)
                 {
                     if (radToTxt.Text.IsValidEmail())
                     {
@@ -816,8 +812,7 @@ namespace DrareZa
             Telerik.WinControls.UI.GridViewDataRowInfo currentRow = (Telerik.WinControls.UI.GridViewDataRowInfo)radMcClaim.SelectedItem;
             if (currentRow != null)
             {
-                int cells = currentRow.Cells.Count;
-                if (cells > 0)
+                if (currentRow.Cells.Count > 0)
                 {
                     string idVal = currentRow.Cells["ID"].Value.ToString() == null ? "0" : currentRow.Cells["ID"].Value.ToString();
                     PolClaimId_Selected.BeginInvoke((MethodInvoker)(() => PolClaimId_Selected.Text = idVal));
@@ -830,8 +825,7 @@ namespace DrareZa
             Telerik.WinControls.UI.GridViewDataRowInfo currentRow = (Telerik.WinControls.UI.GridViewDataRowInfo)radMcLife.SelectedItem;
             if (currentRow != null)
             {
-                int cells = currentRow.Cells.Count;
-                if (cells > 0)
+                if (currentRow.Cells.Count > 0)
                 {
                     string idVal = currentRow.Cells["ID"].Value.ToString() == null ? "0" : currentRow.Cells["ID"].Value.ToString();
                     PolClaimId_Selected.BeginInvoke((MethodInvoker)(() => PolClaimId_Selected.Text = idVal));
@@ -844,8 +838,7 @@ namespace DrareZa
             Telerik.WinControls.UI.GridViewDataRowInfo currentRow = (Telerik.WinControls.UI.GridViewDataRowInfo)radMcElem.SelectedItem;
             if (currentRow != null)
             {
-                int cells = currentRow.Cells.Count;
-                if (cells > 0)
+                if (currentRow.Cells.Count > 0)
                 {
                     string idVal = currentRow.Cells["MisparHatza"].Value.ToString() == null ? "0" : currentRow.Cells["MisparHatza"].Value.ToString();
                     PolClaimId_Selected.BeginInvoke((MethodInvoker)(() => PolClaimId_Selected.Text = idVal));

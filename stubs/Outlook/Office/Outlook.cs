@@ -13,7 +13,6 @@ namespace Microsoft.Office.Interop.Outlook
 {
     public enum OlItemType { olMailItem = 0 }
     public enum OlAttachmentType { olByValue = 1, olByReference = 4, olEmbeddeditem = 5, olOLE = 6 }
-    public enum OlAttachmentBlockLevel { olAttachmentBlockLevelNone = 0, olAttachmentBlockLevelOpen = 1 }
     public enum OlSaveAsType { olTXT = 0, olRTF = 1, olMSG = 3 }
     public enum OlActionReplyStyle { olOmitOriginalText = 0, olEmbedOriginalItem = 1, olIncludeOriginalText = 2 }
 
@@ -78,9 +77,6 @@ namespace Microsoft.Office.Interop.Outlook
         internal byte[] Content;
         public string DisplayName { get; set; }
         public string FileName { get; set; }
-        public int Size => Content.Length;
-        public OlAttachmentType Type => OlAttachmentType.olByValue;
-        public OlAttachmentBlockLevel BlockLevel => OlAttachmentBlockLevel.olAttachmentBlockLevelNone;
         public void SaveAsFile(string path) => File.WriteAllBytes(path, Content);
     }
 
