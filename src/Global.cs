@@ -18,10 +18,10 @@ namespace DrareZa
         public static string UserLogin;
         public static string PasswordLogin;
         public static bool IsRememberPwd;
-        public static bool IsLogedIn;
+        public static bool IsLoggedIn;
         public static string Ua;
         public static List<ClientDetails> ListClients = new List<ClientDetails>();
-        public static List<ImgFiles> FilesBindingSource;
+        public static List<ImgFiles> ListFiles;
         public static Microsoft.Office.Interop.Outlook.Application OutlookApp;
 
         public static readonly string ZenranorUrl = ConfigurationManager.AppSettings["ZenranorUrl"] ?? "https://www.zenranor.example";

@@ -41,7 +41,7 @@ namespace DrareZa
                         usrTxt.Text = usernameStr;
                         pwdTxt.Text = pwdStr;
                         if (rememberMe == "1") RememberMeChk.Checked = true;
-                        Global.IsLogedIn = true;
+                        Global.IsLoggedIn = true;
                         Global.AccessToken = tokenString;
                         Global.UserLogin = usernameStr;
                         Global.PasswordLogin = pwdStr;
@@ -81,11 +81,11 @@ namespace DrareZa
             if (token.AccessToken == "" || token.AccessToken == null)
             {
                 MessageBox.Show("שם משתמש ו/או סיסמה לא נכונים", "cytetec תוכנה");
-                Global.IsLogedIn = false;
+                Global.IsLoggedIn = false;
                 return;
             }
             MessageBox.Show("מחובר", "cytetec תוכנה");
-            Global.IsLogedIn = true;
+            Global.IsLoggedIn = true;
             try
             {
                 Directory.CreateDirectory(pathFldr);

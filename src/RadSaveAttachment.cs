@@ -344,11 +344,11 @@ namespace DrareZa
             radGroupBox1.GroupBoxElement.Header.Fill.BackColor = Color.LightBlue;
             radGroupBox2.GroupBoxElement.Header.Fill.BackColor = Color.LightBlue;
             radGroupBox3.GroupBoxElement.Header.Fill.BackColor = Color.LightBlue;
-            Outlook.Application App = new Outlook.Application();
+            Outlook.Application olApplication = new Outlook.Application();
             // Only the first selected item is used.
-            if (App.ActiveExplorer().Selection.Count > 0)
+            if (olApplication.ActiveExplorer().Selection.Count > 0)
             {
-                object selObject = App.ActiveExplorer().Selection[1];
+                object selObject = olApplication.ActiveExplorer().Selection[1];
                 if (selObject is Outlook.MailItem)
                 {
                     Outlook.MailItem mailItem = (selObject as Outlook.MailItem);

@@ -187,7 +187,7 @@ namespace DrareZa
             }));
 
             // The full document list is kept so the text filter can restore it or search it again.
-            Global.FilesBindingSource = imgFiles;
+            Global.ListFiles = imgFiles;
         }
 
 
@@ -197,7 +197,7 @@ namespace DrareZa
             if (SaveToClientTxt.Text.Length > 0)
             {
                 string strTxt = SearchDocTxt.Text;
-                var src = Global.FilesBindingSource;
+                var src = Global.ListFiles;
 
                 // A single character or an empty box shows the full list again.
                 if (strTxt.Length > 1)

@@ -33,8 +33,8 @@ namespace DrareZa
                 {
                     if (response.IsSuccessStatusCode)
                     {
-                        string responseStream = await response.Content.ReadAsStringAsync();
-                        clntDtls = JsonConvert.DeserializeObject<List<ClientDetails>>(responseStream);
+                        string responseBody = await response.Content.ReadAsStringAsync();
+                        clntDtls = JsonConvert.DeserializeObject<List<ClientDetails>>(responseBody);
                         return clntDtls;
                     }
                     else
@@ -70,8 +70,8 @@ namespace DrareZa
                 {
                     if (response.IsSuccessStatusCode)
                     {
-                        string responseStream = await response.Content.ReadAsStringAsync();
-                        clntDtls = JsonConvert.DeserializeObject<List<ClientDetails>>(responseStream);
+                        string responseBody = await response.Content.ReadAsStringAsync();
+                        clntDtls = JsonConvert.DeserializeObject<List<ClientDetails>>(responseBody);
                         return clntDtls;
                     }
                     else
@@ -107,8 +107,8 @@ namespace DrareZa
                 {
                     if (response.IsSuccessStatusCode)
                     {
-                        string responseStream = await response.Content.ReadAsStringAsync();
-                        clntDtls = JsonConvert.DeserializeObject<List<ClientDetails>>(responseStream);
+                        string responseBody = await response.Content.ReadAsStringAsync();
+                        clntDtls = JsonConvert.DeserializeObject<List<ClientDetails>>(responseBody);
                         return clntDtls;
                     }
                     else
@@ -144,8 +144,8 @@ namespace DrareZa
                 {
                     if (response.IsSuccessStatusCode)
                     {
-                        string responseStream = await response.Content.ReadAsStringAsync();
-                        clntDtls = JsonConvert.DeserializeObject<List<ClientDetails>>(responseStream);
+                        string responseBody = await response.Content.ReadAsStringAsync();
+                        clntDtls = JsonConvert.DeserializeObject<List<ClientDetails>>(responseBody);
                         return clntDtls;
                     }
                     else
@@ -188,8 +188,8 @@ namespace DrareZa
                 {
                     if (response.IsSuccessStatusCode)
                     {
-                        string responseStream = await response.Content.ReadAsStringAsync();
-                        JObject jsonObj = JObject.Parse(responseStream);
+                        string responseBody = await response.Content.ReadAsStringAsync();
+                        JObject jsonObj = JObject.Parse(responseBody);
                         JArray arrCollection = (JArray)jsonObj["Data"];
                         elemDtls = JsonConvert.DeserializeObject<List<ElemPolDetails>>(arrCollection.ToString());
                         return elemDtls;
@@ -227,8 +227,8 @@ namespace DrareZa
                 {
                     if (response.IsSuccessStatusCode)
                     {
-                        string responseStream = await response.Content.ReadAsStringAsync();
-                        JObject jsonObj = JObject.Parse(responseStream);
+                        string responseBody = await response.Content.ReadAsStringAsync();
+                        JObject jsonObj = JObject.Parse(responseBody);
                         JArray arrCollection = (JArray)jsonObj["Data"];
                         claimDtls = JsonConvert.DeserializeObject<List<ClaimDetails>>(arrCollection.ToString());
                         return claimDtls;
@@ -267,8 +267,8 @@ namespace DrareZa
                 {
                     if (response.IsSuccessStatusCode)
                     {
-                        string responseStream = await response.Content.ReadAsStringAsync();
-                        JObject jsonObj = JObject.Parse(responseStream);
+                        string responseBody = await response.Content.ReadAsStringAsync();
+                        JObject jsonObj = JObject.Parse(responseBody);
                         JArray arrCollection = (JArray)jsonObj["Data"];
                         lifeDtls = JsonConvert.DeserializeObject<List<LifePolDetails>>(arrCollection.ToString());
                         return lifeDtls;
@@ -305,8 +305,8 @@ namespace DrareZa
                 {
                     if (response.IsSuccessStatusCode)
                     {
-                        string responseStream = await response.Content.ReadAsStringAsync();
-                        JObject jsonObj = JObject.Parse(responseStream);
+                        string responseBody = await response.Content.ReadAsStringAsync();
+                        JObject jsonObj = JObject.Parse(responseBody);
                         JArray arrCollection = (JArray)jsonObj["Data"];
                         imgDtls = JsonConvert.DeserializeObject<List<ImgFiles>>(arrCollection.ToString());
                         return imgDtls;
@@ -344,8 +344,8 @@ namespace DrareZa
                 {
                     if (response.IsSuccessStatusCode)
                     {
-                        string responseStream = await response.Content.ReadAsStringAsync();
-                        JObject jsonObj = JObject.Parse(responseStream);
+                        string responseBody = await response.Content.ReadAsStringAsync();
+                        JObject jsonObj = JObject.Parse(responseBody);
                         JArray arrCollection = (JArray)jsonObj["Data"];
                         imgDtls = JsonConvert.DeserializeObject<List<ImgFiles>>(arrCollection.ToString());
                         return imgDtls;
@@ -384,8 +384,8 @@ namespace DrareZa
                 {
                     if (response.IsSuccessStatusCode)
                     {
-                        string responseStream = await response.Content.ReadAsStringAsync();
-                        JObject jsonObj = JObject.Parse(responseStream);
+                        string responseBody = await response.Content.ReadAsStringAsync();
+                        JObject jsonObj = JObject.Parse(responseBody);
                         JArray arrCollection = (JArray)jsonObj["Data"];
                         clntFolders = JsonConvert.DeserializeObject<List<ClientFolders>>(arrCollection.ToString());
                         return clntFolders;
@@ -427,8 +427,8 @@ namespace DrareZa
 
                 if (response.IsSuccessStatusCode)
                 {
-                    string responseStream = await response.Content.ReadAsStringAsync();
-                    token = JsonConvert.DeserializeObject<Token>(responseStream);
+                    string responseBody = await response.Content.ReadAsStringAsync();
+                    token = JsonConvert.DeserializeObject<Token>(responseBody);
                     return token;
                 }
                 else
@@ -501,9 +501,9 @@ namespace DrareZa
 
                 if (response.IsSuccessStatusCode)
                 {
-                    string responseStream = await response.Content.ReadAsStringAsync();
+                    string responseBody = await response.Content.ReadAsStringAsync();
 
-                    InsertResponse insertResp = JsonConvert.DeserializeObject<InsertResponse>(responseStream);
+                    InsertResponse insertResp = JsonConvert.DeserializeObject<InsertResponse>(responseBody);
                     return insertResp.newId;
                 }
                 else
@@ -562,9 +562,9 @@ namespace DrareZa
 
                 if (response.IsSuccessStatusCode)
                 {
-                    string responseStream = await response.Content.ReadAsStringAsync();
+                    string responseBody = await response.Content.ReadAsStringAsync();
 
-                    InsertResponse insertResp = JsonConvert.DeserializeObject<InsertResponse>(responseStream);
+                    InsertResponse insertResp = JsonConvert.DeserializeObject<InsertResponse>(responseBody);
                     return insertResp.newId;
                 }
                 else
@@ -616,7 +616,7 @@ namespace DrareZa
                         if (token.AccessToken == "" || token.AccessToken == null)
                         {
                             MessageBox.Show("שם משתמש ו/או סיסמה לא נכונים", "תוכנת ביטוח");
-                            Global.IsLogedIn = false;
+                            Global.IsLoggedIn = false;
 
                             var myFormLogin = new RadLogin();
 

@@ -65,7 +65,7 @@ namespace DrareZa.Tests
                 await Ui.Until(() => Ui.Messages.Count == 1, "the refusal");
                 Assert.Equal("שם משתמש ו/או סיסמה לא נכונים", Ui.Messages[0]);
                 Assert.False(Directory.Exists(Global.OutlookPath("Settings")));
-                Assert.False(Global.IsLogedIn);
+                Assert.False(Global.IsLoggedIn);
 
                 Ui.Field<TextBox>(login, "pwdTxt").Text = "Dana2026!";
                 Ui.Field<Button>(login, "LoginUserBtn").PerformClick();

@@ -127,7 +127,7 @@ namespace DrareZa.Tests
             if (Directory.Exists(Global.ZenranorFolder)) Directory.Delete(Global.ZenranorFolder, true);
             Global.AccessToken = null;
             Global.Ua = null;
-            Global.IsLogedIn = false;
+            Global.IsLoggedIn = false;
             Interactive = null;
             Messages.Clear();
             Dialogs.Clear();
